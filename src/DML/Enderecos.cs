@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using TELVOVIO.Clientes.TO.Comuns;
+
+namespace TELVOVIO.BPOConsig.DML
+{
+    /// <summary>
+    /// Typed list of the shared Endereco type, serializable as a whole.
+    /// </summary>
+    [Serializable()]
+    public class Enderecos : List<Endereco>
+    {
+        public Enderecos() { }
+        public Enderecos(List<Endereco> pList) : base(pList) { }
+    }
+}
