@@ -1,6 +1,6 @@
 using TELVOVIO.BPOConsig.DAL;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using System;
 using System.Data;
 using TELVOVIO.BPOPadrao.Interfaces;

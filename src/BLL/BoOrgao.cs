@@ -1,5 +1,4 @@
 using System;
-using TELVOVIO.Util.Funcoes;
 
 namespace TELVOVIO.BPOConsig.BLL
 {

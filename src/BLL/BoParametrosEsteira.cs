@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System;
-using TELVOVIO.Util.Funcoes;
 
 namespace TELVOVIO.BPOConsig.BLL
 {

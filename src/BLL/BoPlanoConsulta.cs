@@ -1,9 +1,8 @@
 using System.Collections.Generic;
 using TELVOVIO.BPOBack.DML;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.Clientes.DML;
 using System;
-using TELVOVIO.BPOBack.DML.TiposBack;
+using static TELVOVIO.BPOBack.DML.TiposBack;
 
 namespace TELVOVIO.BPOConsig.BLL
 {

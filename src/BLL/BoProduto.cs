@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using System.Data;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using System.Linq;
 using TELVOVIO.BPOPadrao.Interfaces;
-using TELVOVIO.BPOPadrao.Funcoes;
 
 namespace TELVOVIO.BPOConsig.BLL
 {

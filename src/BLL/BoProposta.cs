@@ -1,12 +1,6 @@
 using TELVOVIO.BPOAcesso.DML;
-using TELVOVIO.BPOBack.ModuloConciliacao.DML;
-using TELVOVIO.BPOConsig.BLL.Web;
 using TELVOVIO.BPOConsig.DAL;
-using TELVOVIO.BPOConsig.DAL.Web;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.Web;
-using TELVOVIO.BPOPadrao.BLL;
-using TELVOVIO.BPOPadrao.BLL.Web;
 using TELVOVIO.Util;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -1,13 +1,6 @@
 using TELVOVIO.BPOAcesso.DML;
 using TELVOVIO.BPOBack.BLL;
-using TELVOVIO.BPOBack.DAL;
-using TELVOVIO.BPOBack.DAL.Integracao;
-using TELVOVIO.BPOBack.ModuloClubeBeneficios.DML;
-using TELVOVIO.BPOBack.ModuloConciliacao.DML;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.Web;
-using TELVOVIO.BPOPadrao.BLL;
-using TELVOVIO.Clientes.BLL;
 using TELVOVIO.Modulos.BLL;
 using TELVOVIO.Util;
 using System;

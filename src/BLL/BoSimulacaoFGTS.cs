@@ -6,7 +6,6 @@ using TELVOVIO.BPOBack.DML;
 using TELVOVIO.BPOConsig.BLL;
 using TELVOVIO.BPOConsig.DML;
 using TELVOVIO.BPOConsig.DML.Exceptions;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.CalcOper.BLL;
 using TELVOVIO.CalcOper.DML;
 using TELVOVIO.Clientes;
@@ -25,7 +24,7 @@ namespace TELVOVIO.BPOConsig.BLL
         public TELVOVIO.CalcOper.DML.Parcelas ParcelasFGTS { get; internal set; }
         public TELVOVIO.CalcOper.DML.Simulacao SimulacaoFGTS { get; set; }
         public List<FuncaoFGTSRequestListaPeriodoSaque> SaldoFGTS { get; internal set; }
-        public Produto Produto { get; internal set; }
+        public DML.Produto Produto { get; internal set; }
         public Empregador Empregador { get; internal set; }
         public int Prazo { get; internal set; }
 
@@ -51,7 +50,7 @@ namespace TELVOVIO.BPOConsig.BLL
         }
 
         //Construtor ao criar simulação para propostas OUTBASE e relatório de vencimentos
-        public BoSimulacaoFGTS(Produto pProduto, int pCodigoEmpregador, int pPrazo)
+        public BoSimulacaoFGTS(DML.Produto pProduto, int pCodigoEmpregador, int pPrazo)
         {
             Produto = pProduto;
             _codigoProduto = pProduto.CodigoProduto;
@@ -156,7 +155,7 @@ namespace TELVOVIO.BPOConsig.BLL
         public J17RequestSimulationFgts RetornaRequestCriarSimulacaoFGTS_J17(string pCPF, int pPrazo, List<object> pRebates)
         {
             var tcj17 = RetornaRebateTCJ17(pRebates);
-            var amountTypeTcJ17 = Produto.TipoValorTC == TiposBco.TipoValorTaxa.Real ? "monetary" : "percent";
+            var amountTypeTcJ17 = Produto.TipoValorTC == TiposConsig.TipoValor.Fixo ? "monetary" : "percent";
             // The value is sent in hundredths, for example a TC of 12.5 becomes 1250.
             // Convert.ToInt32 throws if the value is outside the int range.
             var amountTypeTcPropJ17 = Convert.ToInt32(Math.Round(Produto.ValorTC * 100, 2));

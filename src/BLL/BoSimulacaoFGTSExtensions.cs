@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.Modulos.DML.JDEnum;
 using TELVOVIO.CalcOper.DML;
 using TELVOVIO.Modulos.DML;

@@ -2,7 +2,6 @@ using System;
 
 using TELVOVIO.Util;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.BPOConsig.DAL;
 
 namespace TELVOVIO.BPOConsig.BLL

@@ -2,10 +2,10 @@ using System;
 
 using TELVOVIO.Util;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.BPOConsig.DAL;
 
-using TELVOVIO.BPOBack.DML.TiposBack;
+using TipoHistoricoLiberacao = TELVOVIO.BPOBack.DML.TiposBack.TipoHistoricoLiberacao;
 
 namespace TELVOVIO.BPOConsig.BLL
 {

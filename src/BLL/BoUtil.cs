@@ -2,7 +2,7 @@ using System.Data;
 
 using TELVOVIO.Util;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.BPOConsig.DAL;
 
 namespace TELVOVIO.BPOConsig.BLL

@@ -68,9 +68,9 @@ namespace TELVOVIO.BPOConsig.DAL
 
         #region Metodos Clientes
 
-        public Clientes ObterListaClientes_Login(string pLogin)
+        public DML.Clientes ObterListaClientes_Login(string pLogin)
         {
-            Clientes lstClientes = null;
+            DML.Clientes lstClientes = null;
 
             object[] arrParamValues = { pLogin };
 
@@ -79,7 +79,7 @@ namespace TELVOVIO.BPOConsig.DAL
             // Returns null rather than an empty collection when the login has no customers.
             if (dsCliente.Tables[0].Rows.Count > 0)
             {
-                lstClientes = new Clientes();
+                lstClientes = new DML.Clientes();
 
                 foreach (DataRow dr in dsCliente.Tables[0].Rows)
                 {

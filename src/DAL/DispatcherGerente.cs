@@ -1,7 +1,6 @@
 using TELVOVIO.BPOConsig.DML;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.Dados;
-using TELVOVIO.Modulos.DataBase;
 using TELVOVIO.Util;
 using System;
 using System.Data;

@@ -2,7 +2,6 @@ using TELVOVIO.BPOConsig.DML;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.Dados;
 using System;
-using TELVOVIO.Modulos.DataBase;
 using System.Data;
 
 namespace TELVOVIO.BPOConsig.DAL

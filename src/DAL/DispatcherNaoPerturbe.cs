@@ -3,7 +3,6 @@ using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.Dados;
 using System;
 using System.Data;
-using TELVOVIO.Modulos.DataBase;
 
 namespace TELVOVIO.BPOConsig.DAL
 {

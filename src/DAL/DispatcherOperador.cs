@@ -4,7 +4,6 @@ using System.Linq;
 using TELVOVIO.BPOConsig.DML;
 using TELVOVIO.Util;
 using TELVOVIO.Dados;
-using TELVOVIO.BPOPadrao.DAL;
 
 namespace TELVOVIO.BPOConsig.DAL
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using TELVOVIO.BPOBack.DML;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOPadrao.DAL;
 using TELVOVIO.Util;
 using static TELVOVIO.BPOBack.DML.TiposBack;
 

@@ -2,7 +2,6 @@ using TELVOVIO.BPOBack.BLL;
 using TELVOVIO.BPOBack.DML;
 using TELVOVIO.BPOConsig.DML;
 using TELVOVIO.Dados;
-using TELVOVIO.Modulos.DAL;
 using TELVOVIO.Util;
 using TELVOVIO.Util.Tipos;
 using System;

@@ -1,8 +1,7 @@
 using TELVOVIO.BPOBack;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 using TELVOVIO.Dados;
-using TELVOVIO.Modulos.DAL;
 using TELVOVIO.Util;
 using TELVOVIO.Util.Tipos;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 using TELVOVIO.BPOConsig.DML;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
-using TELVOVIO.Util.DAL;
 using Newtonsoft.Json;
 using System;
 using System.Data;

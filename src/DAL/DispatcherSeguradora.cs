@@ -1,4 +1,3 @@
-using TELVOVIO.BPOAcesso.DAL;
 using TELVOVIO.BPOConsig.DML;
 using System;
 using System.Web;

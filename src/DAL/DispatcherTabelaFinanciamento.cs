@@ -1,6 +1,4 @@
-using TELVOVIO.BPOAcesso.DAL;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.Modulos.DAL;
 using TELVOVIO.Util;
 using System;
 using System.Web;

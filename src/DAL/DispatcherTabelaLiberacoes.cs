@@ -1,4 +1,3 @@
-using TELVOVIO.BPOAcesso.DAL;
 using TELVOVIO.BPOBack.DML;
 using TELVOVIO.BPOConsig.DML;
 using System;

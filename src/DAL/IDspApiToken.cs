@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.BPOConsig.DML.TiposConsig;
 
 namespace TELVOVIO.BPOConsig.DAL
 {

@@ -19,6 +19,7 @@ namespace TELVOVIO.BPOConsig.DML
         {
             // This is the only public way to set the client. The setter is internal.
             SiglaCliente = pSiglaCliente;
+            TELVOVIO.Clientes.Sigla.Cliente = pSiglaCliente;
         }
 
         /// <summary>

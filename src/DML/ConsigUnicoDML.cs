@@ -558,4 +558,18 @@ namespace TELVOVIO.BPOConsig.DML
 
     #endregion
 
+    [DataContract]
+    public class UnicoSubject
+    {
+    }
+
+    [DataContract]
+    public class Person
+    {
+    }
+
+    [DataContract]
+    public class DocumentDetails
+    {
+    }
 }

@@ -1,5 +1,4 @@
 using TELVOVIO.BPOBack;
-using TELVOVIO.Clientes.TO.Comuns;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TELVOVIO.Clientes.TO.Comuns;
 
 namespace TELVOVIO.BPOConsig.DML
 {

@@ -1,5 +1,4 @@
 using System;
-using TELVOVIO.Clientes.TO.Comuns;
 using System.Collections.Generic;
 
 namespace TELVOVIO.BPOConsig.DML

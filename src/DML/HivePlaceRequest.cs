@@ -98,4 +98,14 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember] public int Type { get; set; }
         [DataMember] public string Uri { get; set; }
     }
+
+    [DataContract]
+    public class HivePlaceSubject
+    {
+    }
+
+    [DataContract]
+    public class HivePlaceIndexes
+    {
+    }
 }

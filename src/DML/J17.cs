@@ -137,4 +137,19 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember(Name = "bankData")]
         public J17RequestOperationFgtsSimulationBankData BankData { get; set; }
     }
+
+    [DataContract]
+    public class J17RequestOperationFgtsSimulationInstallment
+    {
+    }
+
+    [DataContract]
+    public class J17RequestOperationFgtsPersonDocument
+    {
+    }
+
+    [DataContract]
+    public class J17RequestOperationFgtsSimulationAddress
+    {
+    }
 }

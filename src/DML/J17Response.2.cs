@@ -134,4 +134,24 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember(Name = "account_type")]
         public string AccountType { get; set; }
     }
+
+    [DataContract]
+    public class J17ResponseOperationFgtsDataTransactions
+    {
+    }
+
+    [DataContract]
+    public class J17ResponseAccount
+    {
+    }
+
+    [DataContract]
+    public class J17ResponseBank
+    {
+    }
+
+    [DataContract]
+    public class J17RequestAnexarDocumentosDocInfo
+    {
+    }
 }

@@ -175,4 +175,49 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember(Name = "webhookUrl")]
         public string WebhookUrl { get; set; }
     }
+
+    [DataContract]
+    public class J17RequestOperationFgtsTC
+    {
+        [DataMember(Name = "type")]
+        public string Type { get; set; }
+
+        [DataMember(Name = "value")]
+        public double Value { get; set; }
+    }
+
+    /// <summary>
+    /// Request body for a J17 FGTS simulation; Installment holds the balance periods to anticipate.
+    /// </summary>
+    [DataContract]
+    public class J17RequestSimulationFgts
+    {
+        [DataMember(Name = "cpf")]
+        public string Cpf { get; set; }
+
+        [DataMember(Name = "date")]
+        public string Date { get; set; }
+
+        [DataMember(Name = "type")]
+        public string Type { get; set; }
+
+        [DataMember(Name = "installment")]
+        public List<J17RequestSimulationFgtsInstallment> Installment { get; set; }
+
+        [DataMember(Name = "tc")]
+        public J17RequestOperationFgtsTC Tc { get; set; }
+    }
+
+    /// <summary>
+    /// Error reply of the J17 balance query; the error text sits in data.error.
+    /// </summary>
+    [DataContract]
+    public class J17ResponseSaldoError
+    {
+        [DataMember(Name = "message")]
+        public string Message { get; set; }
+
+        [DataMember]
+        public J17ResponseErrorData data { get; set; }
+    }
 }

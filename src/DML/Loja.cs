@@ -1,4 +1,3 @@
-using TELVOVIO.Clientes.TO.Comuns;
 using System;
 using System.Collections.Generic;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using TiposConsig;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
 
 namespace TELVOVIO.BPOConsig.DML
 {

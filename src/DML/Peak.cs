@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using TELVOVIO.BPOPadrao.Helper;
-using TiposConsig;
 
 namespace TELVOVIO.BPOConsig.DML
 {

@@ -88,4 +88,9 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember]
         public string document_back_url { get; set; }
     }
+
+    [DataContract]
+    public class QiSignCriarEnvelopeSigner
+    {
+    }
 }

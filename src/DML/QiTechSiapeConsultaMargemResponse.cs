@@ -536,4 +536,14 @@ namespace TELVOVIO.BPOConsig.DML
         [DataMember]
         public string holder_document_number { get; set; }
     }
+
+    [DataContract]
+    public class QiTechResponseErroData
+    {
+    }
+
+    [DataContract]
+    public class QiTechResponseConsultaMargemDataBalanceQueryAuthority
+    {
+    }
 }

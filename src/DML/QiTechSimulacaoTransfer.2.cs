@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using TELVOVIO.BPOConsig.Util;
 
 namespace TELVOVIO.BPOConsig.DML
 {

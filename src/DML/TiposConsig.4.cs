@@ -1,6 +1,4 @@
 using TELVOVIO.Clientes;
-using TELVOVIO.CalcOper.Tipos;
-using TELVOVIO.Modulos.DML.Tabelas_Modulos;
 using TELVOVIO.Util.Tipos;
 using System;
 

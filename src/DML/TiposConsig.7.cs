@@ -628,5 +628,63 @@ namespace TELVOVIO.BPOConsig.DML
                             , TiposConsig.ProcessoEsteira.UnicoFormalizacao
                             , TiposConsig.ProcessoEsteira.HivePlaceFormalizacao}.Any(p => p == pProcesso);
         }
+
+        #region Conversores (extensão)
+
+        public static string ConverterDescricaoTipoProposta(this TiposConsig.TipoProposta pTipo) => TiposConsig.ConverterDescricaoTipoProposta(pTipo);
+
+        public static TiposConsig.LayoutConsignacao ConverterLayoutConsignacao(this string pLayout) => TiposConsig.ConverterLayoutConsignacao(pLayout);
+
+        public static string ConverterProcessoEsteira(this TiposConsig.ProcessoEsteira pProcesso) => TiposConsig.ConverterProcessoEsteira(pProcesso);
+
+        public static TiposConsig.ProcessoEsteira ConverterProcessoEsteira(this string pProcesso) => TiposConsig.ConverterProcessoEsteira(pProcesso);
+
+        public static string ConverterSituacaoAverbacao(this TiposConsig.SituacaoAverbacao pEnum) => TiposConsig.ConverterSituacaoAverbacao(pEnum);
+
+        public static string ConverterTipoAcaoEsteira(this TiposConsig.TipoAcaoEsteira pTipoAcaoEsteira) => TiposConsig.ConverterTipoAcaoEsteira(pTipoAcaoEsteira);
+
+        public static TiposConsig.TipoAcaoEsteira ConverterTipoAcaoEsteira(this string pTipoAcaoEsteira) => TiposConsig.ConverterTipoAcaoEsteira(pTipoAcaoEsteira);
+
+        public static TiposConsig.TipoAutenticacaoFormalizacao ConverterTipoAutenticacaoFormalizacao(this string pTipo) => TiposConsig.ConverterTipoAutenticacaoFormalizacao(pTipo);
+
+        public static string ConverterTipoBeneficiarioProposta(this TiposConsig.TipoBeneficiarioProposta pTipoBeneficiario) => TiposConsig.ConverterTipoBeneficiarioProposta(pTipoBeneficiario);
+
+        public static TiposConsig.TipoBeneficiarioProposta ConverterTipoBeneficiarioProposta(this string pTipoBeneficiario) => TiposConsig.ConverterTipoBeneficiarioProposta(pTipoBeneficiario);
+
+        public static string ConverterTipoBloqueioProposta(this TiposConsig.TipoBloqueioProposta pEnum) => TiposConsig.ConverterTipoBloqueioProposta(pEnum);
+
+        public static TiposConsig.TipoBloqueioProposta ConverterTipoBloqueioProposta(this string pTipo) => TiposConsig.ConverterTipoBloqueioProposta(pTipo);
+
+        public static int ConverterTipoConta(this TiposConsig.TipoConta pTipoConta) => TiposConsig.ConverterTipoConta(pTipoConta);
+
+        public static TiposConsig.TipoConta ConverterTipoConta(this int pTipoConta) => TiposConsig.ConverterTipoConta(pTipoConta);
+
+        public static TiposConsig.TipoDocumento ConverterTipoDocumento(this int pTipoDocumento) => TiposConsig.ConverterTipoDocumento(pTipoDocumento);
+
+        public static int ConverterTipoDocumentoInt(this TiposConsig.TipoDocumento pTipoDocumento) => TiposConsig.ConverterTipoDocumentoInt(pTipoDocumento);
+
+        public static string ConverterTipoEnvioFormalizacao(this TiposConsig.TipoEnvioFormalizacao pEnum) => TiposConsig.ConverterTipoEnvioFormalizacao(pEnum);
+
+        public static TiposConsig.TipoEnvioFormalizacao ConverterTipoEnvioFormalizacao(this string pTipo) => TiposConsig.ConverterTipoEnvioFormalizacao(pTipo);
+
+        public static TiposConsig.TipoExtensaoArquivo ConverterTipoExtensaoArquivo(this string pExtensao) => TiposConsig.ConverterTipoExtensaoArquivo(pExtensao);
+
+        public static string ConverterTipoFormalizacao(this TiposConsig.TipoFormalizacao pEnum) => TiposConsig.ConverterTipoFormalizacao(pEnum);
+
+        public static TiposConsig.TipoFormalizacao ConverterTipoFormalizacao(this string pTipo) => TiposConsig.ConverterTipoFormalizacao(pTipo);
+
+        public static int ConverterTipoMovimentoHistoricoProposta(this TiposConsig.TipoMovimentoHistoricoProposta pCodigoMovimento) => TiposConsig.ConverterTipoMovimentoHistoricoProposta(pCodigoMovimento);
+
+        public static TiposConsig.TipoPessoa ConverterTipoPessoa(this string pTipo) => TiposConsig.ConverterTipoPessoa(pTipo);
+
+        public static int ConverterTipoProposta(this TiposConsig.TipoProposta pTipo) => TiposConsig.ConverterTipoProposta(pTipo);
+
+        public static TiposConsig.TipoProposta ConverterTipoProposta(this int pTipo) => TiposConsig.ConverterTipoProposta(pTipo);
+
+        public static string ConverterTipoSituacaoProposta(this TiposConsig.TipoSituacaoProposta pTipoSituacaoProposta) => TiposConsig.ConverterTipoSituacaoProposta(pTipoSituacaoProposta);
+
+        public static TiposConsig.TipoSituacaoProposta ConverterTipoSituacaoProposta(this string pTipoSituacaoProposta) => TiposConsig.ConverterTipoSituacaoProposta(pTipoSituacaoProposta);
+
+        #endregion Conversores (extensão)
     }
 }

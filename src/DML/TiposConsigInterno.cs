@@ -1,5 +1,4 @@
 using System;
-using TELVOVIO.Clientes.DML;
 
 namespace TELVOVIO.BPOConsig.DML
 {
