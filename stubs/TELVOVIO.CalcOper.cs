@@ -6,6 +6,7 @@
 // the constructor, so `new Regra()` can be filled in place as BoSimulacaoFGTS does.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using TELVOVIO.Modulos.DML;
 using TELVOVIO.Modulos.DML.JDEnum;
 
@@ -296,14 +297,93 @@ namespace TELVOVIO.CalcOper.BLL
         {
         }
 
+        // IOF for individuals (Decreto 2219 rule): a daily rate on each instalment's principal for its days, up to a
+        // year, plus an additional rate on the principal.
+        private const double TAXA_IOC_DIARIA = 0.000082;
+        private const double TAXA_IOC_ADICIONAL = 0.0038;
+        private const int DIAS_MAXIMO_IOC = 365;
+
         /// <summary>
-        /// pCliente and pLiberacoes take the caller's own client and release types, hence object.
+        /// Present-value goal over a customized flow: each instalment of pCondicoes.FluxoParcelas is brought to the
+        /// base date at the client's monthly rate, compounded over days/30. pCliente and pLiberacoes take the caller's
+        /// own client and release types, hence object; this calculation does not read them.
         /// </summary>
         public Simulacao Calcular(ValorMeta pValorMeta, Produto pProduto, Regra pRegra, object pCliente,
             CondicoesFinanciamento pCondicoes, PoliticaDespesa pPoliticaDespesa, OrigensAuxiliares pOrigensAuxiliares,
             object pLiberacoes, TiposCalculoTxCetAm pTipoCalculoTxCetAm)
         {
-            throw new NotImplementedException("Stand-in: BoCalcPropEmpr.Calcular is not implemented yet.");
+            if (pValorMeta != ValorMeta.VP || pCondicoes.TipoFluxoParcela != TipoFluxoLeasing.Customizado)
+                throw new NotSupportedException("Somente a meta de valor presente sobre fluxo customizado é calculada.");
+
+            double taxa = pCondicoes.TaxaCliente / 100;
+            IOC ioc = pRegra.TaxaPrazos.Iof.IocRegra;
+            bool calculaIOC = pRegra.TaxaPrazos.Iof.Tipo == TipoIOC.Decreto2219;
+            var simulacao = new Simulacao { DataBase = pCondicoes.DataBase };
+
+            foreach (Parcela fluxo in pCondicoes.FluxoParcelas)
+            {
+                double dias = fluxo.DataVencimento.Subtract(pCondicoes.DataBase).TotalDays;
+                double principal = Math.Round(fluxo.ValorParcela / Math.Pow(1 + taxa, dias / 30), 2);
+                simulacao.Parcelas.Add(new Parcela
+                {
+                    Numero = simulacao.Parcelas.Count + 1,
+                    DataVencimento = fluxo.DataVencimento,
+                    ValorParcela = fluxo.ValorParcela,
+                    PrincipalParcela = principal,
+                    JurosParcela = Math.Round(fluxo.ValorParcela - principal, 2)
+                });
+                simulacao.ValorFinanciado += principal;
+                simulacao.ValorBruto += fluxo.ValorParcela;
+                if (calculaIOC)
+                    simulacao.ValorIOC += Math.Round(principal * (TAXA_IOC_DIARIA * Math.Min(dias, DIAS_MAXIMO_IOC) + TAXA_IOC_ADICIONAL), 2);
+            }
+
+            simulacao.ValorFinanciado = Math.Round(simulacao.ValorFinanciado, 2);
+            simulacao.ValorPrincipal = simulacao.ValorFinanciado;
+            simulacao.ValorBruto = Math.Round(simulacao.ValorBruto, 2);
+            simulacao.ValorIOC = Math.Round(simulacao.ValorIOC, 2);
+            double despesasDebitadas = simulacao.Despesas.Where(d => d.Debita && !d.Isentar).Sum(d => d.Valor);
+            simulacao.ValorLiquido = Math.Round(simulacao.ValorFinanciado - (ioc.Debita ? simulacao.ValorIOC : 0) - despesasDebitadas, 2);
+            simulacao.QuantidadeParcelas = simulacao.Parcelas.Count;
+            simulacao.Prazo = simulacao.Parcelas.Count;
+
+            if (simulacao.Parcelas.Count > 0)
+            {
+                simulacao.ValorParcela = simulacao.Parcelas[0].ValorParcela;
+                simulacao.Vencimento1oData = simulacao.Parcelas[0].DataVencimento;
+                simulacao.VencimentoUltimoData = simulacao.Parcelas[simulacao.Parcelas.Count - 1].DataVencimento;
+            }
+
+            simulacao.Taxa.Cl = TaxaMensalEAnual(taxa);
+            simulacao.Taxa.Cet = TaxaMensalEAnual(TaxaInternaMensal(simulacao.ValorLiquido, simulacao.Parcelas, pCondicoes.DataBase));
+            return simulacao;
+        }
+
+        private static TaxaMesAno TaxaMensalEAnual(double pTaxaMensal)
+        {
+            return new TaxaMesAno { Mes = Math.Round(pTaxaMensal * 100, 6), Ano = Math.Round((Math.Pow(1 + pTaxaMensal, 12) - 1) * 100, 6) };
+        }
+
+        /// <summary>
+        /// Monthly rate (exponential, over days/30) at which the instalments' present value equals what the client
+        /// receives at the base date: the CET of the cash flow. Found by bisection.
+        /// </summary>
+        private static double TaxaInternaMensal(double pValorLiberado, Parcelas pParcelas, DateTime pDataBase)
+        {
+            if (pValorLiberado <= 0 || pParcelas.Count == 0)
+                return 0;
+
+            Func<double, double> valorPresente = taxa => pParcelas.Sum(p =>
+                p.ValorParcela / Math.Pow(1 + taxa, p.DataVencimento.Subtract(pDataBase).TotalDays / 30));
+            double minima = 0, maxima = 1;
+            while (valorPresente(maxima) > pValorLiberado && maxima < 1000)
+                maxima *= 2;
+            for (int i = 0; i < 200; i++)
+            {
+                double media = (minima + maxima) / 2;
+                if (valorPresente(media) > pValorLiberado) minima = media; else maxima = media;
+            }
+            return (minima + maxima) / 2;
         }
     }
 }

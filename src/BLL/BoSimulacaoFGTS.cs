@@ -293,9 +293,8 @@ namespace TELVOVIO.BPOConsig.BLL
 
             SimulacaoFGTS.ValorBruto = saldoBruto;
             SimulacaoFGTS.ValorPrincipal = saldoPrincipal;
-            // After the loop, parcela is one more than the number of installments, so Prazo ends
-            // up as the count plus one. QuantidadeParcelas holds the actual count.
-            SimulacaoFGTS.Prazo = parcela;
+            // After the loop, parcela is one more than the number of installments.
+            SimulacaoFGTS.Prazo = parcela - 1;
 
             return SimulacaoFGTS;
         }
@@ -348,9 +347,8 @@ namespace TELVOVIO.BPOConsig.BLL
 
             SimulacaoFGTS.ValorBruto = saldoBruto;
             SimulacaoFGTS.ValorPrincipal = saldoPrincipal;
-            // Same counter as the J17 conversion: Prazo is the installment count plus one, and 1
-            // when there are no installments.
-            SimulacaoFGTS.Prazo = parcela;
+            // Same counter as the J17 conversion: Prazo is the installment count.
+            SimulacaoFGTS.Prazo = parcela - 1;
 
             return SimulacaoFGTS;
         }

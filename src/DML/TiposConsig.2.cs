@@ -1045,7 +1045,7 @@ namespace TELVOVIO.BPOConsig.DML
                 case "PREFMACEIO":
                     lLayout = LayoutConsignacao.Prefeitura_Maceio;
                     break;
-                case "GOVVALE":
+                case "GOVVALSAAE":
                     lLayout = LayoutConsignacao.Governador_Valadares_SAAE;
                     break;
                 case "PREFGOVVAL":

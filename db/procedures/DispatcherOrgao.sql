@@ -1,0 +1,68 @@
+-- Procedures of DispatcherOrgao: the agencies (ORGAO) of an employer.
+DELIMITER //
+
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_CONSULTA_DESCRICAO //
+CREATE PROCEDURE JD_SP_ORGAO_CONSULTA_DESCRICAO(IN pCodigoOrgao INT, OUT pDescricao VARCHAR(100))
+BEGIN
+    SET pDescricao = (SELECT ORNOMEORG FROM ORGAO WHERE ORCODORG = pCodigoOrgao);
+END //
+
+-- The new agency code comes back in the last (OUT) slot. A new agency starts active.
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_INCLUIR //
+CREATE PROCEDURE JD_SP_ORGAO_INCLUIR(IN pCodigoEmpregador INT, IN pNomeOrgao VARCHAR(100), IN pCodigoExterno VARCHAR(30),
+    IN pCodigoAverbacao VARCHAR(30), IN pCodigoExternoRetencao VARCHAR(30), IN pCNPJ VARCHAR(20), OUT pCodigoOrgao INT)
+BEGIN
+    INSERT INTO ORGAO (ORCODEMPR, ORNOMEORG, ORATIVO, ORDTCAD, ORCODEXT, ORCODAVERB, ORCODEXTRET, ORCNPJ)
+    VALUES (pCodigoEmpregador, pNomeOrgao, 'S', NOW(), pCodigoExterno, pCodigoAverbacao, pCodigoExternoRetencao, pCNPJ);
+    SET pCodigoOrgao = LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_ALTERAR_V2 //
+CREATE PROCEDURE JD_SP_ORGAO_ALTERAR_V2(IN pCodigoOrgao INT, IN pNomeOrgao VARCHAR(100), IN pCodigoExterno VARCHAR(30),
+    IN pCodigoAverbacao VARCHAR(30), IN pCodigoExternoRetencao VARCHAR(30), IN pCNPJ VARCHAR(20))
+BEGIN
+    UPDATE ORGAO
+       SET ORNOMEORG = pNomeOrgao, ORCODEXT = pCodigoExterno, ORCODAVERB = pCodigoAverbacao,
+           ORCODEXTRET = pCodigoExternoRetencao, ORCNPJ = pCNPJ
+     WHERE ORCODORG = pCodigoOrgao;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_CONSULTA_V2 //
+CREATE PROCEDURE JD_SP_ORGAO_CONSULTA_V2(IN pCodigoOrgao INT)
+BEGIN
+    SELECT * FROM ORGAO WHERE ORCODORG = pCodigoOrgao;
+END //
+
+-- pStatus 'T' (or empty) lists every agency of the employer; otherwise those whose ORATIVO equals it.
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_CONSULTA_EMPREGADOR_V3 //
+CREATE PROCEDURE JD_SP_ORGAO_CONSULTA_EMPREGADOR_V3(IN pCodigoEmpregador INT, IN pStatus CHAR(1))
+BEGIN
+    SELECT * FROM ORGAO
+     WHERE ORCODEMPR = pCodigoEmpregador
+       AND (IFNULL(pStatus, '') IN ('', 'T') OR ORATIVO = pStatus)
+     ORDER BY ORNOMEORG, ORCODORG;
+END //
+
+-- An employer code of 0 looks the external code up in every employer.
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_CONSULTA_CODEXT_V3 //
+CREATE PROCEDURE JD_SP_ORGAO_CONSULTA_CODEXT_V3(IN pCodigoEmpregador INT, IN pCodigoExterno VARCHAR(30))
+BEGIN
+    SELECT * FROM ORGAO
+     WHERE ORCODEXT = pCodigoExterno
+       AND (IFNULL(pCodigoEmpregador, 0) = 0 OR ORCODEMPR = pCodigoEmpregador)
+     ORDER BY ORCODORG;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_CONSULTA_CODEXT_RET_V2 //
+CREATE PROCEDURE JD_SP_ORGAO_CONSULTA_CODEXT_RET_V2(IN pCodigoExternoRetencao VARCHAR(30))
+BEGIN
+    SELECT * FROM ORGAO WHERE ORCODEXTRET = pCodigoExternoRetencao ORDER BY ORCODORG;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_ORGAO_ALTERAR_V2STATUS //
+CREATE PROCEDURE JD_SP_ORGAO_ALTERAR_V2STATUS(IN pCodigoOrgao INT, IN pStatus CHAR(1))
+BEGIN
+    UPDATE ORGAO SET ORATIVO = pStatus WHERE ORCODORG = pCodigoOrgao;
+END //
+
+DELIMITER ;

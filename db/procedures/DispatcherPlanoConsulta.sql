@@ -1,0 +1,147 @@
+-- Procedures of DispatcherPlanoConsulta: lookup plans (one row per version PCNRSEQ), their detail lines per version,
+-- the promoters linked to a plan (PROMOTORA.PRCODPLANO), and the plan check and balance of a promoter.
+-- A sequence of 0 means the plan's latest version.
+DELIMITER //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_INCLUIR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_INCLUIR(IN pNomePlano VARCHAR(100), IN pTipoPlano VARCHAR(10),
+    OUT pCodigoPlano INT)
+BEGIN
+    INSERT INTO PLANOCONSULTA (PCNRSEQ, PCNOMEPLANO, PCTPPLANO, PCDTCAD) VALUES (1, pNomePlano, pTipoPlano, NOW());
+    SET pCodigoPlano = LAST_INSERT_ID();
+END //
+
+-- pControleVersao is the version (sequence) the caller read: when the plan has moved on since, the change is refused.
+-- Otherwise a new version is written and its sequence returned in pSequencial.
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_ALTERAR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_ALTERAR(IN pCodigoPlano INT, IN pNomePlano VARCHAR(100), IN pTipoPlano VARCHAR(10),
+    IN pControleVersao INT, OUT pSequencial INT)
+BEGIN
+    DECLARE vSeq INT;
+    SELECT MAX(PCNRSEQ) INTO vSeq FROM PLANOCONSULTA WHERE PCCODPLANO = pCodigoPlano FOR UPDATE;
+    IF vSeq IS NULL THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Plano de consulta não cadastrado.';
+    END IF;
+    IF vSeq <> pControleVersao THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O plano de consulta foi alterado por outro usuário. Consulte-o novamente.';
+    END IF;
+    SET pSequencial = vSeq + 1;
+    INSERT INTO PLANOCONSULTA (PCCODPLANO, PCNRSEQ, PCNOMEPLANO, PCTPPLANO, PCDTCAD)
+    VALUES (pCodigoPlano, pSequencial, pNomePlano, pTipoPlano, NOW());
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_DETALHES_INCLUIR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_DETALHES_INCLUIR(IN pCodigoPlano INT, IN pSequencial INT, IN pCodigoFonte INT,
+    IN pMetodo INT, IN pQtd INT, IN pQtdAdic INT, IN pValorUnitario DECIMAL(15,4))
+BEGIN
+    INSERT INTO PLANOCONSULTA_DETALHES (PDCODPLANO, PDNRSEQ, PDCODFONTE, PDMETODO, PDQTD, PDQTDADIC, PDVLRUNIT)
+    VALUES (pCodigoPlano, pSequencial, pCodigoFonte, pMetodo, pQtd, pQtdAdic, pValorUnitario);
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_DETALHES_EXCLUIR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_DETALHES_EXCLUIR(IN pCodigoPlano INT, IN pSequencial INT)
+BEGIN
+    DELETE FROM PLANOCONSULTA_DETALHES WHERE PDCODPLANO = pCodigoPlano AND PDNRSEQ = pSequencial;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_PROMOTORA_ALTERAR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_PROMOTORA_ALTERAR(IN pCodigoPromotora INT, IN pCodigoPlano INT)
+BEGIN
+    UPDATE PROMOTORA SET PRCODPLANO = pCodigoPlano WHERE PRCODPROM = pCodigoPromotora;
+END //
+
+-- A promoter code of 0 unlinks the plan from every promoter.
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_PROMOTORA_EXCLUIR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_PROMOTORA_EXCLUIR(IN pCodigoPromotora INT, IN pCodigoPlano INT)
+BEGIN
+    UPDATE PROMOTORA SET PRCODPLANO = 0
+     WHERE PRCODPLANO = pCodigoPlano AND (pCodigoPromotora = 0 OR PRCODPROM = pCodigoPromotora);
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_PROMOTORA_LISTA //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_PROMOTORA_LISTA(IN pCodigoPlano INT)
+BEGIN
+    SELECT PRCODPROM, PRNOMEPROM, PRCODPLANO FROM PROMOTORA WHERE PRCODPLANO = pCodigoPlano ORDER BY PRCODPROM;
+END //
+
+-- A plan code of 0 lists every plan; a sequence of 0 gives each plan's latest version.
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_LISTA //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_LISTA(IN pCodigoPlano INT, IN pSequencial INT)
+BEGIN
+    SELECT P.PCCODPLANO, P.PCNRSEQ, P.PCNOMEPLANO, P.PCTPPLANO, P.PCDTCAD
+      FROM PLANOCONSULTA P
+     WHERE (IFNULL(pCodigoPlano, 0) = 0 OR P.PCCODPLANO = pCodigoPlano)
+       AND P.PCNRSEQ = CASE WHEN IFNULL(pSequencial, 0) = 0
+                            THEN (SELECT MAX(U.PCNRSEQ) FROM PLANOCONSULTA U WHERE U.PCCODPLANO = P.PCCODPLANO)
+                            ELSE pSequencial END
+     ORDER BY P.PCCODPLANO;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_DETALHES_CONSULTA //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_DETALHES_CONSULTA(IN pCodigoPlano INT, IN pSequencial INT)
+BEGIN
+    SELECT PDCODPLANO, PDNRSEQ, PDCODFONTE, PDMETODO, PDQTD, PDQTDADIC, PDVLRUNIT
+      FROM PLANOCONSULTA_DETALHES
+     WHERE PDCODPLANO = pCodigoPlano
+       AND PDNRSEQ = CASE WHEN IFNULL(pSequencial, 0) = 0
+                          THEN (SELECT MAX(PCNRSEQ) FROM PLANOCONSULTA WHERE PCCODPLANO = pCodigoPlano)
+                          ELSE pSequencial END
+     ORDER BY PDCODFONTE, PDMETODO;
+END //
+
+-- The plan in force is the store's when it has one, else the promoter's, at its latest version.
+-- RETURN_VALUE 1: no plan, or the plan has no line for this source and method; 2: this month's quota and
+-- additional quota are used up; 0: allowed, with the plan, its version and the validity (end of this month).
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_VALIDAR //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_VALIDAR(IN pCodigoPromotora INT, IN pCodigoLoja INT, IN pCodigoFonte INT,
+    IN pMetodo INT, OUT pCodigoPlano INT, OUT pSequencial INT, OUT pValidade VARCHAR(20), OUT RETURN_VALUE INT)
+proc: BEGIN
+    DECLARE vPlano INT DEFAULT 0;
+    DECLARE vQtd INT;
+    DECLARE vQtdAdic INT;
+    DECLARE vUsoMes INT DEFAULT 0;
+    DECLARE vUsoAdic INT DEFAULT 0;
+
+    SET pCodigoPlano = 0, pSequencial = 0, pValidade = '', RETURN_VALUE = 1;
+
+    SELECT IFNULL(LOCODPLANO, 0) INTO vPlano FROM LOJA WHERE LOCODLOJA = pCodigoLoja;
+    IF vPlano = 0 THEN
+        SELECT IFNULL(PRCODPLANO, 0) INTO vPlano FROM PROMOTORA WHERE PRCODPROM = pCodigoPromotora;
+    END IF;
+
+    SELECT P.PCNRSEQ, D.PDQTD, D.PDQTDADIC INTO pSequencial, vQtd, vQtdAdic
+      FROM PLANOCONSULTA P
+      JOIN PLANOCONSULTA_DETALHES D ON D.PDCODPLANO = P.PCCODPLANO AND D.PDNRSEQ = P.PCNRSEQ
+     WHERE P.PCCODPLANO = vPlano
+       AND P.PCNRSEQ = (SELECT MAX(PCNRSEQ) FROM PLANOCONSULTA WHERE PCCODPLANO = vPlano)
+       AND D.PDCODFONTE = pCodigoFonte AND D.PDMETODO = pMetodo;
+    IF vQtd IS NULL THEN
+        SET pSequencial = 0;
+        LEAVE proc;
+    END IF;
+
+    SET pCodigoPlano = vPlano, pValidade = DATE_FORMAT(LAST_DAY(CURDATE()), '%d/%m/%Y');
+
+    SELECT QTDMES, QTDADIC INTO vUsoMes, vUsoAdic FROM PLANOCONSULTA_SALDO
+     WHERE PSCODPROM = pCodigoPromotora AND PSANOMES = DATE_FORMAT(CURDATE(), '%Y%m')
+       AND PSCODFONTE = pCodigoFonte AND PSMETODO = pMetodo;
+
+    SET RETURN_VALUE = IF(vUsoMes >= vQtd AND vUsoAdic >= vQtdAdic, 2, 0);
+END //
+
+-- Lines of the promoter's plan (latest version) with this month's use of the monthly and additional quotas.
+DROP PROCEDURE IF EXISTS JD_SP_PLANOCONSULTA_SALDO //
+CREATE PROCEDURE JD_SP_PLANOCONSULTA_SALDO(IN pCodigoPromotora INT)
+BEGIN
+    SELECT D.PDCODPLANO, D.PDNRSEQ, D.PDCODFONTE, D.PDMETODO, D.PDQTD, D.PDQTDADIC, D.PDVLRUNIT,
+           IFNULL(S.QTDMES, 0) AS QTDMES, IFNULL(S.QTDADIC, 0) AS QTDADIC
+      FROM PROMOTORA R
+      JOIN PLANOCONSULTA_DETALHES D ON D.PDCODPLANO = R.PRCODPLANO
+       AND D.PDNRSEQ = (SELECT MAX(PCNRSEQ) FROM PLANOCONSULTA WHERE PCCODPLANO = R.PRCODPLANO)
+      LEFT JOIN PLANOCONSULTA_SALDO S ON S.PSCODPROM = R.PRCODPROM AND S.PSANOMES = DATE_FORMAT(CURDATE(), '%Y%m')
+       AND S.PSCODFONTE = D.PDCODFONTE AND S.PSMETODO = D.PDMETODO
+     WHERE R.PRCODPROM = pCodigoPromotora
+     ORDER BY D.PDCODFONTE, D.PDMETODO;
+END //
+
+DELIMITER ;

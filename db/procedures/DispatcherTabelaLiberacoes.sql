@@ -1,0 +1,56 @@
+-- Procedures of DispatcherTabelaLiberacoes: release histories (TABLIB), keyed by proposal type, promoter and employer.
+DELIMITER //
+
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_CONSULTA_V3 //
+CREATE PROCEDURE JD_SP_TABLIB_CONSULTA_V3(IN pTipoProposta INT, IN pCodigoPromotora INT, IN pCodigoEmpregador INT)
+BEGIN
+    SELECT TLTPPROP, TLCODPROM, TLCODEMPR, TLCODHIST, TLTPHIST, TLDESCR FROM TABLIB
+     WHERE TLTPPROP = pTipoProposta AND TLCODPROM = pCodigoPromotora AND TLCODEMPR = pCodigoEmpregador
+     ORDER BY TLCODHIST;
+END //
+
+-- Code and description, for the workflow.
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_CONSULTA_ESTEIRA_V2 //
+CREATE PROCEDURE JD_SP_TABLIB_CONSULTA_ESTEIRA_V2(IN pTipoProposta INT, IN pCodigoPromotora INT, IN pCodigoEmpregador INT)
+BEGIN
+    SELECT TLCODHIST, TLDESCR FROM TABLIB
+     WHERE TLTPPROP = pTipoProposta AND TLCODPROM = pCodigoPromotora AND TLCODEMPR = pCodigoEmpregador
+     ORDER BY TLCODHIST;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_CONSULTA_HISTORICO_V2 //
+CREATE PROCEDURE JD_SP_TABLIB_CONSULTA_HISTORICO_V2(IN pTipoProposta INT, IN pCodigoPromotora INT, IN pCodigoEmpregador INT,
+    IN pCodigoHistorico VARCHAR(20))
+BEGIN
+    SELECT TLTPPROP, TLCODPROM, TLCODEMPR, TLCODHIST, TLTPHIST, TLDESCR FROM TABLIB
+     WHERE TLTPPROP = pTipoProposta AND TLCODPROM = pCodigoPromotora AND TLCODEMPR = pCodigoEmpregador
+       AND TLCODHIST = pCodigoHistorico;
+END //
+
+-- By history type (C, Q, P, T, B).
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_CONSULTA_HISTORICO_TIPOHISTFIN_V1 //
+CREATE PROCEDURE JD_SP_TABLIB_CONSULTA_HISTORICO_TIPOHISTFIN_V1(IN pTipoProposta INT, IN pCodigoPromotora INT,
+    IN pCodigoEmpregador INT, IN pTipoHistorico CHAR(1))
+BEGIN
+    SELECT TLTPPROP, TLCODPROM, TLCODEMPR, TLCODHIST, TLTPHIST, TLDESCR FROM TABLIB
+     WHERE TLTPPROP = pTipoProposta AND TLCODPROM = pCodigoPromotora AND TLCODEMPR = pCodigoEmpregador
+       AND TLTPHIST = pTipoHistorico
+     ORDER BY TLCODHIST;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_INCLUIR //
+CREATE PROCEDURE JD_SP_TABLIB_INCLUIR(IN pTipoProposta INT, IN pCodigoPromotora INT, IN pCodigoEmpregador INT,
+    IN pCodigoHistorico VARCHAR(20), IN pTipoHistorico CHAR(1), IN pDescricao VARCHAR(100))
+BEGIN
+    INSERT INTO TABLIB (TLTPPROP, TLCODPROM, TLCODEMPR, TLCODHIST, TLTPHIST, TLDESCR)
+    VALUES (pTipoProposta, pCodigoPromotora, pCodigoEmpregador, pCodigoHistorico, pTipoHistorico, IFNULL(pDescricao, ''));
+END //
+
+-- Removes every history of the key.
+DROP PROCEDURE IF EXISTS JD_SP_TABLIB_EXCLUIR //
+CREATE PROCEDURE JD_SP_TABLIB_EXCLUIR(IN pTipoProposta INT, IN pCodigoPromotora INT, IN pCodigoEmpregador INT)
+BEGIN
+    DELETE FROM TABLIB WHERE TLTPPROP = pTipoProposta AND TLCODPROM = pCodigoPromotora AND TLCODEMPR = pCodigoEmpregador;
+END //
+
+DELIMITER ;
