@@ -3,7 +3,7 @@ using System.Data;
 
 namespace TELVOVIO.BPOConsig.DAL
 {
-    class DispatcherApiToken : DispatcherBaseJD, IDspApiToken
+    public class DispatcherApiToken : DispatcherBaseJD, IDspApiToken
     {
         #region Constantes
 

@@ -1,0 +1,9 @@
+-- Procedures of BoParametrosJson (stand-in for TELVOVIO.BPOAcesso, stubs/TELVOVIO.BPOAcesso.cs): the JSON
+-- parameters of a product (PARAMETROS_JSON), read by name.
+DELIMITER //
+
+DROP PROCEDURE IF EXISTS JD_SP_PARAMETROS_JSON_CONSULTA //
+CREATE PROCEDURE JD_SP_PARAMETROS_JSON_CONSULTA(IN pProduto VARCHAR(30), IN pNomeParametro VARCHAR(100))
+BEGIN
+    SELECT PJNOME, PJJSON FROM PARAMETROS_JSON WHERE PJPRODUTO = pProduto AND PJNOME = pNomeParametro;
+END //

@@ -1,0 +1,91 @@
+-- Procedures of DispatcherDistribuicaoCessao: credit-assignment distributions (DISTRIB_CESSAO) and their rules
+-- (DISTRIB_CESSAO_DETALHES: recurrence days -> assignment number and rebate).
+DELIMITER //
+
+-- One row per rule with the header repeated (a distribution without rules gives no row).
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_CONSULTAR //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_CONSULTAR(IN pIDDistribuicaoCessao INT)
+BEGIN
+    SELECT C.DCIDDISTCESS, C.DCNOMEDIST, C.DCSTATUS, D.DDNRSEQ, D.DDQTDEDIAS, D.DDNRCESS, D.DDIDREB
+      FROM DISTRIB_CESSAO C
+      JOIN DISTRIB_CESSAO_DETALHES D ON D.DDIDDISTCESS = C.DCIDDISTCESS
+     WHERE C.DCIDDISTCESS = pIDDistribuicaoCessao
+     ORDER BY D.DDQTDEDIAS, D.DDNRSEQ;
+END //
+
+-- 0, an empty name and status 'N' (Nenhum) do not filter; the name is matched as a part.
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_LISTA //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_LISTA(IN pIDDistribuicaoCessao INT, IN pNomeDistribuicaoCessao VARCHAR(100), IN pStatus CHAR(1))
+BEGIN
+    SELECT DCIDDISTCESS, DCNOMEDIST, DCSTATUS FROM DISTRIB_CESSAO
+     WHERE (IFNULL(pIDDistribuicaoCessao, 0) = 0 OR DCIDDISTCESS = pIDDistribuicaoCessao)
+       AND (IFNULL(pNomeDistribuicaoCessao, '') = '' OR DCNOMEDIST LIKE CONCAT('%', pNomeDistribuicaoCessao, '%'))
+       AND (IFNULL(pStatus, 'N') = 'N' OR DCSTATUS = pStatus)
+     ORDER BY DCNOMEDIST, DCIDDISTCESS;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_INCLUIR //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_INCLUIR(IN pNomeDistribuicaoCessao VARCHAR(100), OUT pIDDistribuicaoCessao INT)
+BEGIN
+    INSERT INTO DISTRIB_CESSAO (DCNOMEDIST, DCSTATUS) VALUES (pNomeDistribuicaoCessao, 'A');
+    SET pIDDistribuicaoCessao = LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_ATUALIZAR_NOME //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_ATUALIZAR_NOME(IN pIDDistribuicaoCessao INT, IN pNomeDistribuicaoCessao VARCHAR(100))
+BEGIN
+    UPDATE DISTRIB_CESSAO SET DCNOMEDIST = pNomeDistribuicaoCessao WHERE DCIDDISTCESS = pIDDistribuicaoCessao;
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_ATUALIZAR_STATUS //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_ATUALIZAR_STATUS(IN pIDDistribuicaoCessao INT, IN pStatus CHAR(1))
+BEGIN
+    UPDATE DISTRIB_CESSAO SET DCSTATUS = pStatus WHERE DCIDDISTCESS = pIDDistribuicaoCessao;
+END //
+
+-- Removes all rules of the distribution and records who changed it, and when.
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_DETALHES_EXCLUIR //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_DETALHES_EXCLUIR(IN pIDDistribuicaoCessao INT, IN pUsuario VARCHAR(50), IN pData DATETIME)
+BEGIN
+    DELETE FROM DISTRIB_CESSAO_DETALHES WHERE DDIDDISTCESS = pIDDistribuicaoCessao;
+    UPDATE DISTRIB_CESSAO SET DCUSUALT = pUsuario, DCDTALT = pData WHERE DCIDDISTCESS = pIDDistribuicaoCessao;
+END //
+
+-- Adds one rule under the next sequence number of the distribution.
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_DETALHES_INCLUIR_V2 //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_DETALHES_INCLUIR_V2(IN pIDDistribuicaoCessao INT, IN pDiasRecorrencia INT,
+    IN pNumeroCessao VARCHAR(30), IN pIDRebate INT)
+BEGIN
+    INSERT INTO DISTRIB_CESSAO_DETALHES (DDIDDISTCESS, DDNRSEQ, DDQTDEDIAS, DDNRCESS, DDIDREB)
+    SELECT pIDDistribuicaoCessao, IFNULL(MAX(DDNRSEQ), 0) + 1, pDiasRecorrencia, pNumeroCessao, pIDRebate
+      FROM DISTRIB_CESSAO_DETALHES WHERE DDIDDISTCESS = pIDDistribuicaoCessao;
+END //
+
+-- A row back means some financing table uses the distribution.
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_EXISTETABFINVINCULADA //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_EXISTETABFINVINCULADA(IN pIDDistribuicaoCessao INT)
+BEGIN
+    SELECT TFID FROM TABELAFINANC WHERE TFIDDISTRIBCESS = pIDDistribuicaoCessao LIMIT 1;
+END //
+
+-- Recurrence days: days since the CPF's last proposal with the employer (employer 0: any). The rule picked is the
+-- one with the fewest days that still covers them; a CPF without proposals, or one past every rule, gets the rule
+-- with the most days. No rule: empty assignment number and rebate 0.
+DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_RETORNA_REB_CESS_POR_DIAS_RECORR_V2 //
+CREATE PROCEDURE JD_SP_DISTRIB_CESSAO_RETORNA_REB_CESS_POR_DIAS_RECORR_V2(IN pCPF VARCHAR(14), IN pCodEmpr INT,
+    IN pIDDistribCess INT, OUT pNrCessao VARCHAR(30), OUT pIDRebate INT)
+BEGIN
+    DECLARE vDias INT DEFAULT NULL;
+    SET pNrCessao = '';
+    SET pIDRebate = 0;
+
+    SELECT DATEDIFF(CURDATE(), MAX(PRDTCAD)) INTO vDias FROM PROPOSTA
+     WHERE PRCPF = pCPF AND (IFNULL(pCodEmpr, 0) = 0 OR PRCODEMPR = pCodEmpr);
+
+    SELECT DDNRCESS, DDIDREB INTO pNrCessao, pIDRebate FROM DISTRIB_CESSAO_DETALHES
+     WHERE DDIDDISTCESS = pIDDistribCess
+     ORDER BY CASE WHEN vDias IS NOT NULL AND DDQTDEDIAS >= vDias THEN 0 ELSE 1 END,
+              CASE WHEN vDias IS NOT NULL AND DDQTDEDIAS >= vDias THEN DDQTDEDIAS ELSE -DDQTDEDIAS END,
+              DDNRSEQ
+     LIMIT 1;
+END //
