@@ -125,6 +125,7 @@ namespace TELVOVIO.BPOConsig.BLL
             DatabaseTarget target = new DatabaseTarget(pNomeTarget)
             {
                 ConnectionString = ((IDadosParaLogin)FactoryDados.CreateDALDados("BPOCONSIG")).StringConexao(),
+                DBProvider = typeof(MySqlConnector.MySqlConnection).AssemblyQualifiedName,
                 CommandType = CommandType.StoredProcedure,
                 CommandText = new DispatcherLogAPI().RetornaConfiguracoesDatabase(),
             };

@@ -132,8 +132,8 @@ namespace TELVOVIO.BPOConsig.DAL
                 pAtividadeEsteira.ValidaAlcada ? "S" : "N", 
                 pAtividadeEsteira.ScriptAprovacao,  
                 pAtividadeEsteira.PermiteRetornoFluxo, 
-                pAtividadeEsteira.AcaoRepProcessoEsteira,
-                pAtividadeEsteira.AcaoPenProcessoEsteira,
+                TiposConsig.ConverterTipoAcaoProcessoEsteira(pAtividadeEsteira.AcaoRepProcessoEsteira),
+                TiposConsig.ConverterTipoAcaoProcessoEsteira(pAtividadeEsteira.AcaoPenProcessoEsteira),
                 pAtividadeEsteira.PermiteProcessamentoEmLote
             };
 

@@ -42,7 +42,7 @@ namespace TELVOVIO.BPOConsig.DAL
             //Carrega as informações de parâmetros
             if (vRetornoBanco.Tables[0].Rows.Count > 0)
             {
-                vParam = new Parametros();
+                vParam = new Parametros() { WebServiceFuncao = new ParametrosWebServiceFuncao(), SaaSiape = new ParametrosSaaSiape(), Bpo = new ParametrosBpo(), KapMug = new ParametrosKapMug(), Credilink = new ParametrosCredilink(), NaoPerturbe = new ParametrosNaoPerturbe(), Gerais = new ParametrosGerais(), Fgts = new ParametrosFgts(), Vellevik = new ParametrosVellevik(), Kdb = new ParametrosKdb(), Bigdata = new ParametrosBigData(), D4Sign = new ParametrosD4sign(), QiTech = new ParametrosQiTech(), QiSign = new ParametrosQiSign(), Unico = new ParametrosUnico(), HivePlace = new ParametrosHivePlace(), J17 = new ParametrosJ17(), Cabure = new ParametrosCabure(), PartnerOne = new ParametrosParterOne(), Peak = new ParametrosPeak(), PlayCap = new ParametrosPlayCap(), Safeweb = new ParametrosSafeweb() };
 
                 // Only the first row is read; any further rows are ignored.
                 DataRow vRow = vRetornoBanco.Tables[0].Rows[0];
@@ -92,8 +92,6 @@ namespace TELVOVIO.BPOConsig.DAL
                 vParam.Fgts.FGTSUser = System.Convert.ToString(vRow["PAUSERFGTS"]);
                 vParam.Fgts.FGTSSenha = System.Convert.ToString(vRow["PASENHAFGTS"]);
 
-                // ContaCorrente is created here before it is filled; the other groups are used
-                // without being created in this method.
                 vParam.ContaCorrente = new ParametrosContaCorrente();
                 vParam.ContaCorrente.UrlAPIBancoMaxima = System.Convert.ToString(vRow["PAURLAPIMAX"]);
                 vParam.ContaCorrente.UrlAPIContaCorrente = System.Convert.ToString(vRow["PAURLAPICC"]);
@@ -289,7 +287,30 @@ namespace TELVOVIO.BPOConsig.DAL
                 }
             }
 
-            object[] vParametros = new object[] { };
+            object[] vParametros = new object[] {
+                pParametros.WebServiceFuncao.URLWsAutorizador, pParametros.WebServiceFuncao.UsuarioWsAutorizador, pParametros.WebServiceFuncao.TokenWsAutorizador, pParametros.WebServiceFuncao.URLWsFormalizacaoCartao, pParametros.WebServiceFuncao.OperadorCertificadoWsAutorizador ? "S" : "N",
+                pParametros.SaaSiape.URLSAAExercito, pParametros.SaaSiape.UsuarioSAAExercito, pParametros.SaaSiape.SenhaSAAExercito, pParametros.SaaSiape.URLSAASiape, pParametros.SaaSiape.UsuarioSAASiape, pParametros.SaaSiape.SenhaSAASiape,
+                pParametros.Bpo.NomeBancoBPO, pParametros.Bpo.URLBPO, pParametros.Bpo.UsuarioBPO, pParametros.Bpo.SenhaBPO, pParametros.Bpo.URLDigitalBPO,
+                pParametros.KapMug.URLKapMug, pParametros.KapMug.UsuarioKapMug, pParametros.KapMug.SenhaKapMug,
+                pParametros.Credilink.URLCrediLink, pParametros.Credilink.UsuarioCrediLink, pParametros.Credilink.SenhaCrediLink, pParametros.Credilink.SiglaCrediLink,
+                pParametros.NaoPerturbe.DiretorioArquivoNaoPerturbeCaptura, pParametros.NaoPerturbe.DiretorioArquivoNaoPerturbeExtracao,
+                pParametros.Gerais.NomeBucketAWS, pParametros.Gerais.DiretorioBCP,
+                pParametros.Fgts.UrlFGTS, pParametros.Fgts.FGTSClientID, pParametros.Fgts.FGTSClientSecret, pParametros.Fgts.FGTSUser, pParametros.Fgts.FGTSSenha,
+                pParametros.ContaCorrente.UrlAPIBancoMaxima, pParametros.ContaCorrente.UrlAPIContaCorrente, pParametros.ContaCorrente.UrlAPICliente, pParametros.ContaCorrente.UrlAPIPagamento, pParametros.ContaCorrente.UsuarioToken, pParametros.ContaCorrente.SenhaToken, pParametros.ContaCorrente.Coligada, pParametros.ContaCorrente.AgenciaDebito, pParametros.ContaCorrente.ContaDebito, pParametros.ContaCorrente.CodigoHistoricoDebito, pParametros.ContaCorrente.CodigoHistoricoCredito, pParametros.ContaCorrente.CodigoUsuarioTransferencia, pParametros.ContaCorrente.OrigemTransferencia, pParametros.ContaCorrente.SistemaOrigemTransferencia, pParametros.ContaCorrente.CodigoGerente, pParametros.ContaCorrente.CodigoDeposito, pParametros.ContaCorrente.CodigoModalidade, vListaModalidades,
+                pParametros.Vellevik.URLApiVellevik, pParametros.Vellevik.TokenVellevik,
+                pParametros.Kdb.URLKDB, pParametros.Kdb.ClientIDKDB, pParametros.Kdb.UsuarioKDB, pParametros.Kdb.SenhaKDB, pParametros.Kdb.URLPWAKDB, pParametros.Kdb.ApiKeyPWAKDB,
+                pParametros.Bigdata.URLBigData, pParametros.Bigdata.UsuarioBigData, pParametros.Bigdata.SenhaBigData, pParametros.Bigdata.TokenBigData,
+                pParametros.D4Sign.URLD4Sign, pParametros.D4Sign.APIKEYD4Sign, pParametros.D4Sign.CryptKeyD4Sign, pParametros.D4Sign.IDCofreD4Sign,
+                pParametros.QiTech.URLQiTech, pParametros.QiTech.ApiKeyQiTech,
+                pParametros.QiSign.URLQiSign, pParametros.QiSign.ApiKeyQiSign, pParametros.QiSign.ApiKeyQiSign2,
+                pParametros.Unico.URLUnicoAccessToken, pParametros.Unico.URLUnicoApi, pParametros.Unico.URLJWTApi, pParametros.Unico.ApiKeyUnico, pParametros.Unico.TemplateUnico, pParametros.Unico.URLUnicoApiFlow,
+                pParametros.HivePlace.URLHivePlace, pParametros.HivePlace.HivePlaceBasicToken, pParametros.HivePlace.HivePlaceTemplate,
+                pParametros.J17.URLJ17, pParametros.J17.J17Usuario, pParametros.J17.J17Senha, pParametros.J17.J17ApiKey,
+                pParametros.Cabure.UrlCabure, pParametros.Cabure.CabureUsuario, pParametros.Cabure.CabureClientID,
+                pParametros.PartnerOne.URLPartnerOne, pParametros.PartnerOne.PartnerOneUsuario, pParametros.PartnerOne.PartnerOneSenha, pParametros.PartnerOne.PartnerOneGrantType,
+                pParametros.Peak.UrlPeak, pParametros.Peak.UrlAuthPeak, pParametros.Peak.PeakClientId, pParametros.Peak.PeakClientSecret, pParametros.Peak.PeakClientAuth,
+                pParametros.PlayCap.UrlPlayCap,
+                pParametros.Safeweb.URLSafeweb, pParametros.Safeweb.APIKEYSafeweb };
 
             AcessoTabelasJD.ExecutarRequisicao(PROC_PARAMETROS_ATUALIZAR, ref vParametros);
         }

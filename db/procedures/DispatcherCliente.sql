@@ -1,0 +1,18 @@
+-- Procedures of DispatcherCliente: professions (PROFISSAO, also listed by DispatcherUtil).
+DELIMITER //
+
+-- The new profession code goes back in the last (OUT) slot.
+DROP PROCEDURE IF EXISTS JD_SP_PROFISSAO_INCLUIR //
+CREATE PROCEDURE JD_SP_PROFISSAO_INCLUIR(IN pCodigoClasse INT, IN pDescricao VARCHAR(100), OUT pCodigoProfissao INT)
+BEGIN
+    INSERT INTO PROFISSAO (PFCODCLASSE, PFDESCRICAO) VALUES (pCodigoClasse, pDescricao);
+    SET pCodigoProfissao = LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS JD_SP_PROFISSAO_CONSULTAR //
+CREATE PROCEDURE JD_SP_PROFISSAO_CONSULTAR(IN pCodigoProfissao INT)
+BEGIN
+    SELECT PFCODPROF, PFDESCRICAO FROM PROFISSAO WHERE PFCODPROF = pCodigoProfissao;
+END //
+
+DELIMITER ;

@@ -1,0 +1,22 @@
+-- Procedures of DispatcherListaRestritiva: restricted CPF/CNPJ list, kept as a history per document.
+DELIMITER //
+
+-- Each inclusion adds the next entry of the document's history.
+DROP PROCEDURE IF EXISTS JD_SP_LISTARESTRITIVA_INCLUIR //
+CREATE PROCEDURE JD_SP_LISTARESTRITIVA_INCLUIR(IN pCpfCnpj VARCHAR(14), IN pSituacao CHAR(1), IN pTipoComando VARCHAR(10),
+    IN pLoginUsuario VARCHAR(50), IN pMotivo VARCHAR(500))
+BEGIN
+    INSERT INTO LISTA_RESTRITIVA (LRCGC, LRNRSEQ, LRDTCAD, LRUSUCAD, LRMOTIVO, LRSTATUS, LRTPCOM)
+    SELECT pCpfCnpj, IFNULL(MAX(LRNRSEQ), 0) + 1, NOW(), pLoginUsuario, pMotivo, pSituacao, pTipoComando
+      FROM LISTA_RESTRITIVA WHERE LRCGC = pCpfCnpj;
+END //
+
+-- The document's current (latest) entry; no row when the document was never listed.
+DROP PROCEDURE IF EXISTS JD_SP_LISTARESTRITIVA_CONSULTA_CPF //
+CREATE PROCEDURE JD_SP_LISTARESTRITIVA_CONSULTA_CPF(IN pCpfCnpj VARCHAR(14))
+BEGIN
+    SELECT LRCGC, LRNRSEQ, LRDTCAD, LRUSUCAD, LRMOTIVO, LRSTATUS, LRTPCOM
+      FROM LISTA_RESTRITIVA WHERE LRCGC = pCpfCnpj ORDER BY LRNRSEQ DESC LIMIT 1;
+END //
+
+DELIMITER ;

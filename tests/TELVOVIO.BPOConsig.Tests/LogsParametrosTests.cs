@@ -1,0 +1,195 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using NLog;
+using NLog.Config;
+using NLog.Targets;
+using TELVOVIO.BPOConsig.BLL;
+using TELVOVIO.BPOConsig.DML;
+using Xunit;
+using static TELVOVIO.BPOConsig.DML.TiposConsig;
+
+namespace TELVOVIO.BPOConsig.Tests
+{
+    public class LogsParametrosTests
+    {
+        private static DataRow Linha(DataSet ds) => Assert.Single(ds.Tables[0].Rows.Cast<DataRow>());
+
+        [Fact]
+        public void LogDaApiEDaApiExternaComResposta()
+        {
+            var bo = new BoLogAPI();
+            int proposta = Chaves.Numero();
+            string endPoint = "/w11/api/" + Chaves.Sufixo;
+
+            bo.IncluirLogAPI(proposta, MetodosAPI.Post, "w11", "<xml/>");
+            var log = new BoUtil().ObterRegistros("LOG_API", "SELECT LAXML FROM LOG_API WHERE LANRPROP = " + proposta);
+            Assert.Equal("<xml/>", Linha(log)["LAXML"]);
+
+            int id = bo.IncluirLogRequest(proposta, endPoint, "POST", "w11", "{\"pedido\":1}");
+            bo.IncluirLogResponse(id, 201, "{\"ok\":true}");
+            var linha = Linha(bo.ConsultarLogApiExterna(DateTime.Today, DateTime.Today, endPoint, proposta));
+            Assert.Equal(id, Convert.ToInt32(linha["RQIDREQ"]));
+            Assert.Equal("{\"pedido\":1}", linha["RQBODY"]);
+            Assert.Equal(201, Convert.ToInt32(linha["RSSTATUS"]));
+            Assert.Equal("{\"ok\":true}", linha["RSBODY"]);
+        }
+
+        [Fact]
+        public void GerarIDRequestDaUmIdNovoQueOAlvoNLogPreenche()
+        {
+            var bo = new BoLogAPI();
+            int id1 = bo.GerarIDRequest(), id2 = bo.GerarIDRequest();
+            Assert.True(id2 > id1);
+
+            string endPoint = "/w11/nlog/" + Chaves.Sufixo;
+            DatabaseTarget alvo = bo.RetornaConfiguracoesDatabase("w11");
+            foreach (var nome in new[] { "IdRequisicao", "NumeroProposta", "EndPoint", "Method", "LoginUsuario" })
+                alvo.Parameters.Add(new DatabaseParameterInfo("p" + nome, "${event-properties:item=" + nome + "}"));
+            alvo.Parameters.Add(new DatabaseParameterInfo("pBody", "${message}"));
+            var configuracao = new LoggingConfiguration();
+            configuracao.AddRuleForAllLevels(alvo);
+            using (var fabrica = new LogFactory(configuracao))
+            {
+                var evento = new LogEventInfo(LogLevel.Info, "w11", "corpo " + id2);
+                evento.Properties["IdRequisicao"] = id2;
+                evento.Properties["NumeroProposta"] = 0;
+                evento.Properties["EndPoint"] = endPoint;
+                evento.Properties["Method"] = "GET";
+                evento.Properties["LoginUsuario"] = "w11";
+                fabrica.GetLogger("w11").Log(evento);
+                fabrica.Flush();
+            }
+
+            var linha = Linha(bo.ConsultarLogApiExterna(DateTime.MinValue, DateTime.MinValue, endPoint, 0));
+            Assert.Equal(id2, Convert.ToInt32(linha["RQIDREQ"]));
+            Assert.Equal("corpo " + id2, linha["RQBODY"]);
+        }
+
+        [Fact]
+        public void WebHookAchadoPorPropostaEPorIdDepoisDeTrocarAProposta()
+        {
+            var bo = new BoLogAPI();
+            int proposta = Chaves.Numero();
+            int id = bo.IncluirLogWebHook(0, "/w11/webhook", "evento " + proposta);
+
+            bo.LogWebHookAlterarNroProposta(id, proposta);
+
+            Assert.Equal(id, Convert.ToInt32(Linha(bo.ConsultarLogWebHookProposta(proposta))["LWIDREQ"]));
+            var log = bo.ConsultarLogWebHookIDRequisicao(id);
+            Assert.Equal(proposta, log.NumeroProposta);
+            Assert.Equal("evento " + proposta, log.Body);
+        }
+
+        [Fact]
+        public void LogNaoPerturbeNoRelatorioDaPromotora()
+        {
+            var bo = new BoLogNaoPerturbe();
+            int promotora = Chaves.Numero();
+            bo.IncluirLogConsultaNaoPerturbe("999990001", "TP", "11", "12345678909", "CONSIGWEB", "w11", promotora);
+            bo.IncluirLogConsultaNaoPerturbe("999990002", "TC", "21", "12345678909", "APIPROPOSTA", "w11", promotora);
+
+            Assert.Equal(2, bo.ConsultarRelatorioDeConsultas(promotora, DateTime.Today, DateTime.Today, "*").Tables[0].Rows.Count);
+            Assert.Equal("999990002", Linha(bo.ConsultarRelatorioDeConsultas(promotora, DateTime.Today, DateTime.Today, "APIPROPOSTA"))["LNTELEFONE"]);
+        }
+
+        [Fact]
+        public void ParametrosGravadosELidosInteiros()
+        {
+            var bo = new BoParametros();
+            // Every section that ConsultarParametros fills, each text given a value of its own.
+            var p = new Parametros();
+            foreach (var secao in "WebServiceFuncao SaaSiape Bpo KapMug Credilink NaoPerturbe Fgts ContaCorrente Vellevik Kdb Bigdata D4Sign QiTech QiSign Unico HivePlace J17 Cabure PartnerOne Peak PlayCap Safeweb".Split(' ').Select(typeof(Parametros).GetProperty))
+            {
+                secao.SetValue(p, Activator.CreateInstance(secao.PropertyType));
+                foreach (var campo in secao.PropertyType.GetProperties().Where(c => c.PropertyType == typeof(string)))
+                    campo.SetValue(secao.GetValue(p), campo.Name + Chaves.Sufixo);
+            }
+            p.Gerais = new ParametrosGerais { NomeBucketAWS = "bucket" + Chaves.Sufixo, DiretorioBCP = "/bcp" + Chaves.Sufixo };
+            p.ContaCorrente.ListaExcecoesModalidade = new[] { "12", "", "34" };
+            p.WebServiceFuncao.OperadorCertificadoWsAutorizador = true;
+            // Texts that ConsultarParametros does not read.
+            var naoLidos = new[] { "PartnerOneApiKey", "URLUnicoAccessTokenFlow", "URLJWTApiFlow", "ApiKeyUnicoFlow", "CompanyBranchId", "URLKMargem" };
+
+            bo.AtualizarParametrosTI(p);
+            var lido = bo.ConsultarParametros();
+            foreach (var secao in typeof(Parametros).GetProperties().Where(s => s.GetValue(p) != null && s.PropertyType.IsClass))
+                foreach (var campo in secao.PropertyType.GetProperties().Where(c => c.PropertyType == typeof(string) && !naoLidos.Contains(c.Name)))
+                    Assert.True(Equals(campo.GetValue(secao.GetValue(p)), campo.GetValue(secao.GetValue(lido))), secao.Name + "." + campo.Name);
+            Assert.Equal(new[] { "12", "34" }, lido.ContaCorrente.ListaExcecoesModalidade);
+            Assert.True(lido.WebServiceFuncao.OperadorCertificadoWsAutorizador);
+
+            int idade = Chaves.Numero() % 100;
+            bo.AtualizarParametrosGerais(new List<ParametroRiscoMaximo> { new ParametroRiscoMaximo { IdadeMaxima = idade, ValorMaximoOperacao = 1500.5 }, new ParametroRiscoMaximo { IdadeMaxima = 80, ValorMaximoOperacao = 700 } });
+            var limites = bo.ConsultarParametrosGerais().LimitesRiscoMaximo;
+            Assert.Equal(new[] { (idade, 1500.5), (80, 700.0) }, limites.Select(l => (l.IdadeMaxima, l.ValorMaximoOperacao)));
+
+            var niveis = new List<Tuple<string, int>> { Tuple.Create("api" + Chaves.Sufixo, 2), Tuple.Create("webhook" + Chaves.Sufixo, 4) };
+            bo.AtualizarParametrosLog(niveis);
+            Assert.Equal(niveis, bo.ConsultarParametrosLog());
+        }
+
+        [Fact]
+        public void ParametrosDaRotinaAtualizadosEListados()
+        {
+            var bo = new BoParametrosRotina();
+            string rotina = "ROTINA" + Chaves.Sufixo;
+            bo.AtualizarParametroRotina(rotina, "URL", "http://a");
+            bo.AtualizarParametroRotina(rotina, "LOTE", "10");
+            bo.AtualizarParametroRotina(rotina, "URL", "http://b");
+
+            var lista = bo.ConsultarParametrosRotina(rotina);
+            Assert.Equal(new[] { "URL=http://b", "LOTE=10" }, lista.Select(x => x.NomeParametro + "=" + x.Conteudo));
+            Assert.Equal(2, bo.ListarParametrosRotina(rotina).Count);
+        }
+
+        [Fact]
+        public void ListaRestritivaRespondeParaDocumentoListadoENaoListado()
+        {
+            var bo = new BoListaRestritiva();
+            string documento = Chaves.Numero().ToString("D11"), outro = Chaves.Numero().ToString("D11");
+
+            bo.IncluirListaRestritiva(documento, TipoSituacao.Ativo, "I", "w11", "fraude");
+            var item = bo.ConsultaCpfCnpj(documento);
+            Assert.Equal((TipoSituacao.Ativo, "fraude", 1), (item.Situacao, item.Motivo, item.NrSeq));
+
+            bo.IncluirListaRestritiva(documento, TipoSituacao.Inativo, "E", "w11", "liberado");
+            Assert.Equal(TipoSituacao.Inativo, bo.ConsultaCpfCnpj(documento).Situacao);
+            Assert.Null(bo.ConsultaCpfCnpj(outro));
+        }
+
+        [Fact]
+        public void DashboardContaAsPropostasDoMes()
+        {
+            // Two proposals on a day of a month no other test uses: one approved, one without a workflow step.
+            var data = Chaves.DataUnica();
+            string dia = data.ToString("yyyy-MM-dd");
+            new BoUtil().ObterRegistros("PROPOSTA",
+                $"INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (100, '{dia}');" +
+                "INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (LAST_INSERT_ID(), 1, 'APR');" +
+                $"INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (50, '{dia}');");
+
+            var painel = new BoDashboard().ObterDashBoard("w11", data);
+            Assert.Equal(new[] { "Aprovadas 1 100", "Cadastradas 1 50", "Total 2 150" },
+                painel.PropostasCadastradas.Select(x => $"{x.SituacaoProposta} {x.Quantidade} {x.Valor}"));
+            Assert.Equal(new[] { "Aprovadas 1 50", "Cadastradas 1 50" },
+                painel.PropostasCadastradas2.Select(x => $"{x.SituacaoProposta} {x.Quantidade} {x.Percentual}"));
+        }
+
+        [Fact]
+        public void ProfissaoIncluidaPeloClienteEListada()
+        {
+            string descricao = "PROFISSAO " + Chaves.Sufixo;
+            var cliente = new Cliente(0, "", DateTime.Today, "", DateTime.Today, "", "", "", "", default, default, default, "", false,
+                "", "", NaturezaOcupacao.Autonomo, "", DateTime.Today, 0, "Outros", descricao, "", 0, 0, "", default, "",
+                "", "", "", "", "", "", "", "", "", "", "", "", default, "", "", "", "", default, "", "", "", "", "",
+                "", "", DateTime.Today, 0, "", "", default, null, null, "w11");
+            int codigo = cliente.DadosCliente.DadosEmpresa.CodigoProfissao;
+
+            var util = new BoUtil();
+            Assert.Contains(util.ObterListaDeProfissao(NaturezaOcupacao.Autonomo), x => x.CodigoProfissao == codigo && x.DescricaoProfissao == descricao);
+            Assert.Equal(descricao, Linha(util.ObterRegistros("PROFISSAO", "SELECT PFDESCRICAO FROM PROFISSAO WHERE PFCODPROF = " + codigo))["PFDESCRICAO"]);
+        }
+    }
+}
