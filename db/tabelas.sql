@@ -439,17 +439,6 @@ CREATE TABLE IF NOT EXISTS ESTEIRA_MODELO (
     EMDTALT   DATETIME     NULL
 );
 
--- Propostas (DispatcherProposta)
-CREATE TABLE IF NOT EXISTS PROPOSTA (
-    PRNRPROP  INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
-    PRCODPRD  INT         NOT NULL DEFAULT 0,
-    PRCODEST  INT         NOT NULL DEFAULT 0,
-    PRCPF     VARCHAR(14) NULL,
-    PRCODEMPR INT         NOT NULL DEFAULT 0,
-    PRTPPROP  INT         NOT NULL DEFAULT 0,
-    PRDTCAD   DATETIME    NULL,
-    PRVLRFIN  DECIMAL(15,2) NOT NULL DEFAULT 0
-);
 
 -- Retenção (w9): retention proposal, its operation, client + address, workflow steps, notes, documents.
 -- Propostas de retenção (DispatcherRetencao); RTCNPJIFINT keeps the 6th value of the insert (the code sends
@@ -640,7 +629,9 @@ CREATE TABLE IF NOT EXISTS PROPONENTE (
     PCNRBENEF VARCHAR(30),
     PCEMAIL   VARCHAR(200),
     PCUSUCAD  VARCHAR(50),
-    PCDTCAD   DATETIME     NOT NULL
+    PCDTCAD   DATETIME     NOT NULL,
+    PCRAZAOSOCIAL VARCHAR(100),
+    PCCNPJEMPRESA VARCHAR(20)
 );
 
 -- Telefones do proponente (DispatcherProponente)
@@ -1311,4 +1302,329 @@ CREATE TABLE IF NOT EXISTS PROFISSAO (
     PFCODCLASSE INT          NOT NULL DEFAULT 0,
     PFDESCRICAO VARCHAR(100) NOT NULL,
     KEY IX_PROFISSAO_CLASSE (PFCODCLASSE)
+);
+
+-- Documentos anexados a uma proposta (DispatcherProposta); PDEXCLUIDO 'S' marks a document removed by ExcluirDocumento
+CREATE TABLE IF NOT EXISTS PROPOSTA_DOCUMENTOS (
+    PDIDARQ    INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    PDNRPROP   INT          NOT NULL,
+    PDNOMEARQ  VARCHAR(200) NOT NULL,
+    PDTIPODOC  INT          NOT NULL DEFAULT 0,
+    PDEXTENSAO VARCHAR(10)  NOT NULL DEFAULT '',
+    PDTAMANHO  INT          NOT NULL DEFAULT 0,
+    PDDOCINT   CHAR(1)      NOT NULL DEFAULT 'N',
+    PDEXCLUIDO CHAR(1)      NOT NULL DEFAULT 'N',
+    PDUSUCAD   VARCHAR(50)  NULL,
+    PDDTCAD    DATETIME     NOT NULL,
+    PDUSUALT   VARCHAR(50)  NULL,
+    PDDTALT    DATETIME     NOT NULL,
+    KEY IX_PROPOSTA_DOCUMENTOS_PROP (PDNRPROP, PDTIPODOC)
+);
+
+-- Parcelas de uma proposta consignada (DispatcherProposta); PPNRTIT is the title number from the back office
+CREATE TABLE IF NOT EXISTS PROPOSTA_PARCELAS (
+    PPNRPROP   INT           NOT NULL,
+    PPNRPARC   INT           NOT NULL,
+    PPVLRPR    DECIMAL(18,4) NOT NULL DEFAULT 0,
+    PPVLRJR    DECIMAL(18,4) NOT NULL DEFAULT 0,
+    PPVLRIOC   DECIMAL(18,4) NOT NULL DEFAULT 0,
+    PPDTVALID  DATETIME      NULL,
+    PPDTVCTO   DATETIME      NOT NULL,
+    PPDT1JUROS DATETIME      NULL,
+    PPDT2JUROS DATETIME      NULL,
+    PPNRTIT    VARCHAR(30)   NULL,
+    PRIMARY KEY (PPNRPROP, PPNRPARC)
+);
+
+-- Parcelas (saques-aniversário) de uma proposta FGTS (DispatcherProposta)
+CREATE TABLE IF NOT EXISTS PROPOSTA_FGTS_PARCELAS (
+    FGNRPROP  INT           NOT NULL,
+    FGNRPARC  INT           NOT NULL,
+    FGDTVCTO  DATETIME      NOT NULL,
+    FGVLRPARC DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRIMARY KEY (FGNRPROP, FGNRPARC)
+);
+
+-- Dados de transfer/portabilidade de uma proposta, um por liberação (PTNRLIB numbered per proposal) (DispatcherProposta)
+CREATE TABLE IF NOT EXISTS PROPOSTA_TRANSFER (
+    PTNRPROP            INT           NOT NULL,
+    PTNRLIB             INT           NOT NULL,
+    PTTPPROP            INT           NOT NULL DEFAULT 0,
+    PTNRBCO             VARCHAR(10)   NULL,
+    PTCODDESC           VARCHAR(20)   NULL,
+    PTNRCONTR           VARCHAR(50)   NULL,
+    PTIDCONTR           VARCHAR(50)   NULL,
+    PTVLRPMT            DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PTLNHDIG            VARCHAR(100)  NULL,
+    PTQRCODE            TEXT          NULL,
+    PTDTVCTOBOL         DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PTVLRBOL            DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PTCODHISTLIB        VARCHAR(20)   NOT NULL DEFAULT '0',
+    PTDTCTC             DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PTNUCTC             VARCHAR(50)   NULL,
+    PTPRAZO             INT           NOT NULL DEFAULT 0,
+    PTCCBCO             VARCHAR(10)   NULL,
+    PTCCAGE             VARCHAR(10)   NULL,
+    PTCCNRCC            VARCHAR(20)   NULL,
+    PTCCDVCC            VARCHAR(2)    NULL,
+    PTCONSULTA          TEXT          NULL,
+    PTINTENCIONARCOMPRA TINYINT(1)    NOT NULL DEFAULT 0,
+    PTUSUALT            VARCHAR(50)   NULL,
+    PTDTALT             DATETIME      NULL,
+    PRIMARY KEY (PTNRPROP, PTNRLIB)
+);
+
+-- Contratos refinanciados por uma proposta (DispatcherProposta)
+CREATE TABLE IF NOT EXISTS PROPOSTA_REFIN (
+    PRNRPROP     INT           NOT NULL,
+    PRNROPER     VARCHAR(50)   NOT NULL,
+    PRCODCLI     VARCHAR(30)   NULL,
+    PRCPF        VARCHAR(14)   NULL,
+    PRMATRICULA  VARCHAR(30)   NULL,
+    PRSALDO      DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRPARC    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRQTDPARC    INT           NOT NULL DEFAULT 0,
+    PRQTDPARCAB  INT           NOT NULL DEFAULT 0,
+    PRQTDPARCVCD INT           NOT NULL DEFAULT 0,
+    PRQTDPARCAVN INT           NOT NULL DEFAULT 0,
+    PRIDEXT      VARCHAR(50)   NULL,
+    PRCODBANCO   VARCHAR(10)   NULL,
+    PRIMARY KEY (PRNRPROP, PRNROPER)
+);
+
+-- Parcelas dos contratos refinanciados (DispatcherProposta)
+CREATE TABLE IF NOT EXISTS PROPOSTA_REFIN_PARCELAS (
+    PPNRPROP  INT           NOT NULL,
+    PPNROPER  VARCHAR(50)   NOT NULL,
+    PPNRPARC  INT           NOT NULL,
+    PPVLRPARC DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PPSLDPARC DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PPDTVCTO  DATETIME      NOT NULL,
+    PPVLRCONF DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRIMARY KEY (PPNRPROP, PPNROPER, PPNRPARC)
+);
+
+-- Beneficiário (quem recebe o crédito) de uma proposta (DispatcherProposta); PBTPBNF 'L'/'T'/'C'/'R'
+CREATE TABLE IF NOT EXISTS PROPOSTA_BENEFICIARIO (
+    PBNRPROP  INT          NOT NULL PRIMARY KEY,
+    PBTPBNF   CHAR(1)      NOT NULL DEFAULT 'L',
+    PBNOMEBNF VARCHAR(100) NULL,
+    PBCGC     VARCHAR(20)  NULL,
+    PBTPCONTA INT          NOT NULL DEFAULT 0,
+    PBNRBCO   VARCHAR(10)  NULL,
+    PBNRAGE   VARCHAR(10)  NULL,
+    PBDVAGE   VARCHAR(2)   NULL,
+    PBNRCC    VARCHAR(20)  NULL,
+    PBDVCC    VARCHAR(2)   NULL,
+    PBKEYEXT  VARCHAR(100) NULL
+);
+
+-- Históricos financeiros do back office (stubs BoHistoricoFinanceiro); HFTPHIST 'C'/'Q'/'P'/'T'/'B'/'N' (TiposBack)
+CREATE TABLE IF NOT EXISTS HISTORICO_FINANCEIRO (
+    HFCODHIST   INT          NOT NULL PRIMARY KEY,
+    HFDESCRICAO VARCHAR(100) NOT NULL,
+    HFTPHIST    CHAR(1)      NOT NULL DEFAULT 'N'
+);
+
+-- Checklists de documentos obrigatórios (DispatcherDocumentosObrigatorios)
+CREATE TABLE IF NOT EXISTS DOCUMENTOS_OBRIGATORIOS (
+    DOID     INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    DONOME   VARCHAR(100) NOT NULL,
+    DODTCAD  DATETIME     NOT NULL,
+    DOUSUCAD INT          NOT NULL DEFAULT 0
+);
+
+-- Itens de um checklist: tipo de documento, obrigatório 'S'/'N' e situação da esteira em que é exigido
+CREATE TABLE IF NOT EXISTS DOCUMENTOS_OBRIGATORIOS_DETALHES (
+    CDID          INT        NOT NULL,
+    CDTIPODOC     INT        NOT NULL,
+    CDOBRIGATORIO CHAR(1)    NOT NULL DEFAULT 'N',
+    CDSITUESTEIRA VARCHAR(3) NOT NULL DEFAULT '',
+    KEY IX_DOCUMENTOS_OBRIGATORIOS_DETALHES (CDID)
+);
+
+-- Histórico de um checklist: o nome antes de cada alteração, numerado por checklist (DHNRSEQ)
+CREATE TABLE IF NOT EXISTS DOCUMENTOS_OBRIGATORIOS_HIST (
+    DHID     INT          NOT NULL,
+    DHNRSEQ  INT          NOT NULL,
+    DHNOME   VARCHAR(100) NOT NULL,
+    DHDTCAD  DATETIME     NOT NULL,
+    DHUSUCAD INT          NOT NULL DEFAULT 0,
+    DHDTALT  DATETIME     NOT NULL,
+    DHUSUALT INT          NOT NULL DEFAULT 0,
+    PRIMARY KEY (DHID, DHNRSEQ)
+);
+
+-- Itens do checklist como estavam na alteração DDNRSEQ
+CREATE TABLE IF NOT EXISTS DOCUMENTOS_OBRIGATORIOS_DETALHES_HIST (
+    DDID          INT        NOT NULL,
+    DDNRSEQ       INT        NOT NULL,
+    DDTIPODOC     INT        NOT NULL,
+    DDOBRIGATORIO CHAR(1)    NOT NULL DEFAULT 'N',
+    DDSITUESTEIRA VARCHAR(3) NOT NULL DEFAULT '',
+    KEY IX_DOCUMENTOS_OBRIGATORIOS_DETALHES_HIST (DDID, DDNRSEQ)
+);
+
+-- Clubes de beneficios (DispatcherClubeBeneficios; the benefits-club queue reads the name)
+CREATE TABLE IF NOT EXISTS CLUBE_BENEFICIOS (
+    CBCOD  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CBNOME VARCHAR(100) NOT NULL
+);
+
+-- Propostas (DispatcherProposta, owner w7). Columns named as PreencherDataSetProposta and the queue mappers read them.
+-- PRCODPRD, PRCODEST, PRTABELA and PRCOEFICIENTE are copied at insert from the financing table (TABELAFINANC) and its
+-- product (PRODUTO.PRCODEST is the product's workflow). Dates not yet known hold 1900-01-01 (Constantes.DataIndeterminada).
+-- Replaces the minimal PROPOSTA now in db/tabelas.sql; keeps its PRCPF, which only DispatcherDistribuicaoCessao reads
+-- (no DispatcherProposta job writes it: a proposal's CPF is its client's, CLIENTE.CLCPF).
+CREATE TABLE IF NOT EXISTS PROPOSTA (
+    PRNRPROP                   INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    PRORIGEM                   VARCHAR(30)   NOT NULL DEFAULT '',
+    PRTPPROP                   INT           NOT NULL DEFAULT 0,
+    PRDTBASE                   DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PRCODCLI                   INT           NOT NULL DEFAULT 0,
+    PRCPF                      VARCHAR(14)   NULL,
+    PRCODPROP                  INT           NOT NULL DEFAULT 0,
+    PRCODEST                   INT           NOT NULL DEFAULT 0,
+    PRCODPRD                   INT           NOT NULL DEFAULT 0,
+    PRIDTABFIN                 INT           NOT NULL DEFAULT 0,
+    PRTABELA                   VARCHAR(20)   NOT NULL DEFAULT '',
+    PRCOEFICIENTE              DECIMAL(18,8) NOT NULL DEFAULT 0,
+    PRVLRSOL                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRIOF                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRFIN                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRQTDPARC                  INT           NOT NULL DEFAULT 0,
+    PRVLRPARC                  DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRBRUTO                 DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRLIQ                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRCOMPRA                DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRREFIN                 DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRDSP                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRTC                    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRVLRSEG                   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRCODSEG                   INT           NOT NULL DEFAULT 0,
+    PRVLRCMSS                  DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PRTXCLAM                   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXCLAA                   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXAPAM                   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXAPAA                   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXNOMAM                  DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXNOMAA                  DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXCETAM                  DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRTXCETAA                  DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PRCODBANCO                 INT           NOT NULL DEFAULT 0,
+    PRCODMAT                   INT           NOT NULL DEFAULT 0,
+    PRCODPROM                  INT           NOT NULL DEFAULT 0,
+    PRCODGER                   INT           NOT NULL DEFAULT 0,
+    PRCODOPE                   INT           NOT NULL DEFAULT 0,
+    PRCODLOJA                  INT           NOT NULL DEFAULT 0,
+    PRCODEMPR                  INT           NOT NULL DEFAULT 0,
+    PRCODORGAO                 INT           NOT NULL DEFAULT 0,
+    PRDT1VCTO                  DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PRDTULTVCTO                DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PRNROPER                   VARCHAR(50)   NOT NULL DEFAULT '',
+    PROPERCONS                 VARCHAR(50)   NOT NULL DEFAULT '',
+    PRADE                      VARCHAR(50)   NOT NULL DEFAULT '',
+    PRRFNPORT                  INT           NOT NULL DEFAULT 0,
+    PRCADBANCO                 CHAR(1)       NOT NULL DEFAULT 'N',
+    PRSAQTOTFGTS               CHAR(1)       NOT NULL DEFAULT 'N',
+    PRIDEXT                    VARCHAR(100)  NOT NULL DEFAULT '',
+    PRIDKAPMUG                 VARCHAR(100)  NOT NULL DEFAULT '',
+    PRAUTENTICACAOFORMALIZACAO VARCHAR(30)   NOT NULL DEFAULT 'PADRAO',
+    PRURLCCB                   VARCHAR(500)  NOT NULL DEFAULT '',
+    PRURLCCB2                  VARCHAR(500)  NOT NULL DEFAULT '',
+    PRIDCCB                    VARCHAR(100)  NOT NULL DEFAULT '',
+    PRURLFORMALIZ              VARCHAR(500)  NOT NULL DEFAULT '',
+    PRTPFORMALIZ               VARCHAR(1)    NOT NULL DEFAULT '',
+    PRTPENVFORMALIZ            VARCHAR(10)   NOT NULL DEFAULT '',
+    PRDTDESEMBOLSO             DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PRPAGOSN                   CHAR(1)       NOT NULL DEFAULT 'N',
+    PRDTLIMITFORMALIZ          DATETIME      NOT NULL DEFAULT '1900-01-01',
+    PRAVERBASN                 CHAR(1)       NOT NULL DEFAULT 'N',
+    PRNRLOTE                   INT           NOT NULL DEFAULT 0,
+    PRNRPROPORIGTRANSF         INT           NOT NULL DEFAULT 0,
+    PRNRCESS                   VARCHAR(30)   NOT NULL DEFAULT '',
+    PRCODCLUBEBENEFICIOS       INT           NOT NULL DEFAULT 0,
+    PRUSUCAD                   INT           NOT NULL DEFAULT 0,
+    PRDTCAD                    DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+    PRUSUALT                   INT           NOT NULL DEFAULT 0,
+    PRDTALT                    DATETIME      NOT NULL DEFAULT CURRENT_TIMESTAMP,
+    KEY IX_PROPOSTA_CLIENTE (PRCODCLI),
+    KEY IX_PROPOSTA_IDEXT (PRIDEXT),
+    KEY IX_PROPOSTA_NROPER (PRNROPER),
+    KEY IX_PROPOSTA_IDKAPMUG (PRIDKAPMUG),
+    KEY IX_PROPOSTA_IDCCB (PRIDCCB),
+    KEY IX_PROPOSTA_NRLOTE (PRNRLOTE),
+    KEY IX_PROPOSTA_RFNPORT (PRRFNPORT)
+);
+
+-- Notes of a proposal (DispatcherProposta); OBVISUOBS 1 = internal note
+CREATE TABLE IF NOT EXISTS PROPOSTA_OBSERVACAO (
+    OBNRPROP  INT           NOT NULL,
+    OBNRSEQ   INT           NOT NULL,
+    OBOBS     VARCHAR(4000) NOT NULL,
+    OBUSUCAD  INT           NOT NULL DEFAULT 0,
+    OBVISUOBS INT           NOT NULL DEFAULT 0,
+    OBDTCAD   DATETIME      NOT NULL,
+    PRIMARY KEY (OBNRPROP, OBNRSEQ)
+);
+
+-- Earlier values of a proposal (DispatcherProposta): JD_SP_PROPOSTA_ATUALIZAR_V7 keeps here the values it overwrites,
+-- stamped with the user and time of the change. PHTPMOV is the movement (1 = recálculo de portabilidade).
+CREATE TABLE IF NOT EXISTS PROPOSTA_HISTORICO (
+    PHNRPROP    INT           NOT NULL,
+    PHNRSEQ     INT           NOT NULL,
+    PHTPMOV     INT           NOT NULL DEFAULT 0,
+    PHVLRSOL    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRIOF    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRFIN    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHQTDPARC   INT           NOT NULL DEFAULT 0,
+    PHVLRPARC   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRBRUTO  DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRLIQ    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRCOMPRA DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRREFIN  DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRDSP    DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRTC     DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHVLRCMSS   DECIMAL(18,2) NOT NULL DEFAULT 0,
+    PHTXCLAM    DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXCLAA    DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXAPAM    DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXAPAA    DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXNOMAM   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXNOMAA   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXCETAM   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHTXCETAA   DECIMAL(15,6) NOT NULL DEFAULT 0,
+    PHDT1VCTO   DATETIME      NOT NULL,
+    PHDTULTVCTO DATETIME      NOT NULL,
+    PHUSUCAD    INT           NOT NULL DEFAULT 0,
+    PHDTCAD     DATETIME      NOT NULL,
+    PRIMARY KEY (PHNRPROP, PHNRSEQ)
+);
+
+-- Back-office operation made from a proposal by JD_SP_PROPOSTA_INTEGRACAO_BACKOFFICE_V15 (DispatcherProposta);
+-- OPDTLIQ (read by JD_SP_PROPOSTA_CONSULTAR_PROPOSTA_ESTEIRA_V18) stays 1900-01-01 until the operation is settled.
+CREATE TABLE IF NOT EXISTS OPERACAO (
+    OPNRPROP    INT         NOT NULL PRIMARY KEY,
+    OPNROPER    VARCHAR(50) NOT NULL DEFAULT '',
+    OPUSUINTEGR INT         NOT NULL DEFAULT 0,
+    OPDTINTEGR  DATETIME    NOT NULL,
+    OPDTLIQ     DATETIME    NOT NULL DEFAULT '1900-01-01'
+);
+
+-- DispatcherCliente (owner of the client data). The columns DispatcherProposta reads
+-- (CLCPF is returned as CLCPFCLI by the proposal lookups).
+CREATE TABLE IF NOT EXISTS CLIENTE (
+    CLCODCLI  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    CLTPFJ    CHAR(1)      NOT NULL DEFAULT 'F',
+    CLCPF     VARCHAR(20)  NOT NULL DEFAULT '',
+    CLNOMECLI VARCHAR(100) NOT NULL DEFAULT '',
+    CLNRBENEF VARCHAR(30)  NOT NULL DEFAULT '',
+    CLDTNASC  DATETIME     NOT NULL DEFAULT '1900-01-01'
+);
+
+-- bank names read by DispatcherProposta (BCNOMEBANCO for PROPOSTA.PRCODBANCO); reference data that no
+-- dispatcher writes
+CREATE TABLE IF NOT EXISTS BANCO (
+    BCCODBANCO  INT          NOT NULL PRIMARY KEY,
+    BCNOMEBANCO VARCHAR(100) NOT NULL
 );

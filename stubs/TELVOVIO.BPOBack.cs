@@ -222,21 +222,34 @@ namespace TELVOVIO.BPOBack.BLL
     using TELVOVIO.BPOBack.DML;
 
     /// <summary>
-    /// Looks up financial history entries.
+    /// Looks up financial history entries, read from the database (HISTORICO_FINANCEIRO, through
+    /// db/procedures/BoHistoricoFinanceiro.sql) with the data stand-in TELVOVIO.Dados.
     /// </summary>
     public class BoHistoricoFinanceiro
     {
+        private const string PROC_HISTORICO_FINANCEIRO_CONSULTAR = "JD_SP_HISTORICO_FINANCEIRO_CONSULTAR";
+
         public BoHistoricoFinanceiro()
         {
         }
 
         /// <summary>
-        /// Returns the financial history entry with this code (DispatcherProposta treats null as
-        /// "not found").
+        /// Returns the financial history entry with this code, or null when there is none
+        /// (DispatcherProposta treats null as "not found").
         /// </summary>
         public HistoricoFinanceiro ConsultarHistoricoFinanceiro(int pCodigoHistorico)
         {
-            throw new NotImplementedException("Stand-in: BoHistoricoFinanceiro.ConsultarHistoricoFinanceiro is not implemented yet.");
+            object[] parametros = { pCodigoHistorico };
+            System.Data.DataSet ds = TELVOVIO.Dados.FactoryDados.CreateDALDados("BPOBack").GetDataSet(PROC_HISTORICO_FINANCEIRO_CONSULTAR, ref parametros);
+            if (ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
+                return null;
+
+            System.Data.DataRow dr = ds.Tables[0].Rows[0];
+            return new HistoricoFinanceiro
+            {
+                Descricao = Convert.ToString(dr["HFDESCRICAO"]),
+                TipoHistoricoLiberacao = TiposBack.ConverterTipoHistoricoLiberacao(Convert.ToString(dr["HFTPHIST"]))
+            };
         }
     }
 }

@@ -86,7 +86,8 @@ namespace TELVOVIO.Dados
         {
             conexaoTransacao = new MySqlConnection(stringConexao);
             conexaoTransacao.Open();
-            transacao = conexaoTransacao.BeginTransaction();
+            // READ COMMITTED, SQL Server's default isolation, so that a transaction takes no gap locks.
+            transacao = conexaoTransacao.BeginTransaction(IsolationLevel.ReadCommitted);
         }
 
         public void Commit() => EncerrarTransacao(true);

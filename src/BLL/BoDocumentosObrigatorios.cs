@@ -142,7 +142,7 @@ namespace TELVOVIO.BPOConsig.BLL
                 BoProposta boProposta = new BoProposta();
                 PropostasSituacao situacao = boProposta.ConsultarSituacaoProposta(pNumeroProposta, true);
 
-                if (situacao != null)
+                if (situacao != null && situacao.Count > 0)
                 {
                     PropostaDocumentos documentos = boProposta.ConsultarDocumentosProposta(pNumeroProposta);
 
