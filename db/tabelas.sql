@@ -440,7 +440,7 @@ CREATE TABLE IF NOT EXISTS ESTEIRA_MODELO (
 );
 
 
--- Retenção (w9): retention proposal, its operation, client + address, workflow steps, notes, documents.
+-- Retenção: retention proposal, its operation, client + address, workflow steps, notes, documents.
 -- Propostas de retenção (DispatcherRetencao); RTCNPJIFINT keeps the 6th value of the insert (the code sends
 -- CNPJCorrespondente there as well as in the 11th, RTCNPJPROM).
 CREATE TABLE IF NOT EXISTS PROPOSTA_RETENCAO (
@@ -1064,7 +1064,7 @@ CREATE TABLE IF NOT EXISTS PROPOSTA_ESTEIRA (
     PRIMARY KEY (PENRPROP, PENRSEQ)
 );
 
--- Logs, parâmetros, lista restritiva e profissões (w11).
+-- Logs, parâmetros, lista restritiva e profissões.
 -- Log das chamadas à própria API (DispatcherLogAPI.IncluirLogAPI); LAMETODO guarda o valor que a chamada envia.
 CREATE TABLE IF NOT EXISTS LOG_API (
     LANRSEQ  INT         NOT NULL AUTO_INCREMENT PRIMARY KEY,
@@ -1471,18 +1471,16 @@ CREATE TABLE IF NOT EXISTS CLUBE_BENEFICIOS (
     CBNOME VARCHAR(100) NOT NULL
 );
 
--- Propostas (DispatcherProposta, owner w7). Columns named as PreencherDataSetProposta and the queue mappers read them.
+-- Propostas (DispatcherProposta). Columns named as PreencherDataSetProposta and the queue mappers read them.
 -- PRCODPRD, PRCODEST, PRTABELA and PRCOEFICIENTE are copied at insert from the financing table (TABELAFINANC) and its
 -- product (PRODUTO.PRCODEST is the product's workflow). Dates not yet known hold 1900-01-01 (Constantes.DataIndeterminada).
--- Replaces the minimal PROPOSTA now in db/tabelas.sql; keeps its PRCPF, which only DispatcherDistribuicaoCessao reads
--- (no DispatcherProposta job writes it: a proposal's CPF is its client's, CLIENTE.CLCPF).
+-- A proposal's CPF is its client's (CLIENTE.CLCPF through PRCODCLI).
 CREATE TABLE IF NOT EXISTS PROPOSTA (
     PRNRPROP                   INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
     PRORIGEM                   VARCHAR(30)   NOT NULL DEFAULT '',
     PRTPPROP                   INT           NOT NULL DEFAULT 0,
     PRDTBASE                   DATETIME      NOT NULL DEFAULT '1900-01-01',
     PRCODCLI                   INT           NOT NULL DEFAULT 0,
-    PRCPF                      VARCHAR(14)   NULL,
     PRCODPROP                  INT           NOT NULL DEFAULT 0,
     PRCODEST                   INT           NOT NULL DEFAULT 0,
     PRCODPRD                   INT           NOT NULL DEFAULT 0,
@@ -1611,7 +1609,7 @@ CREATE TABLE IF NOT EXISTS OPERACAO (
     OPDTLIQ     DATETIME    NOT NULL DEFAULT '1900-01-01'
 );
 
--- DispatcherCliente (owner of the client data). The columns DispatcherProposta reads
+-- Clientes (DispatcherCliente). The columns DispatcherProposta reads
 -- (CLCPF is returned as CLCPFCLI by the proposal lookups).
 CREATE TABLE IF NOT EXISTS CLIENTE (
     CLCODCLI  INT          NOT NULL AUTO_INCREMENT PRIMARY KEY,

@@ -68,7 +68,7 @@ BEGIN
     SELECT TFID FROM TABELAFINANC WHERE TFIDDISTRIBCESS = pIDDistribuicaoCessao LIMIT 1;
 END //
 
--- Recurrence days: days since the CPF's last proposal with the employer (employer 0: any). The rule picked is the
+-- Recurrence days: days since the last proposal of the client with this CPF with the employer (employer 0: any). The rule picked is the
 -- one with the fewest days that still covers them; a CPF without proposals, or one past every rule, gets the rule
 -- with the most days. No rule: empty assignment number and rebate 0.
 DROP PROCEDURE IF EXISTS JD_SP_DISTRIB_CESSAO_RETORNA_REB_CESS_POR_DIAS_RECORR_V2 //
@@ -79,8 +79,10 @@ BEGIN
     SET pNrCessao = '';
     SET pIDRebate = 0;
 
-    SELECT DATEDIFF(CURDATE(), MAX(PRDTCAD)) INTO vDias FROM PROPOSTA
-     WHERE PRCPF = pCPF AND (IFNULL(pCodEmpr, 0) = 0 OR PRCODEMPR = pCodEmpr);
+    SELECT DATEDIFF(CURDATE(), MAX(P.PRDTCAD)) INTO vDias
+      FROM PROPOSTA P JOIN CLIENTE C ON C.CLCODCLI = P.PRCODCLI
+     WHERE REGEXP_REPLACE(C.CLCPF, '[^0-9]', '') = REGEXP_REPLACE(pCPF, '[^0-9]', '')
+       AND (IFNULL(pCodEmpr, 0) = 0 OR P.PRCODEMPR = pCodEmpr);
 
     SELECT DDNRCESS, DDIDREB INTO pNrCessao, pIDRebate FROM DISTRIB_CESSAO_DETALHES
      WHERE DDIDDISTCESS = pIDDistribCess

@@ -18,7 +18,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var tipo = bo.ConsultarTiposCampanha().Single(t => t.Descricao == tipoDescricao);
 
             int promotora = Chaves.Numero();
-            string login = "w6" + Chaves.Sufixo, nome = "Campanha " + Chaves.Sufixo;
+            string login = "teste" + Chaves.Sufixo, nome = "Campanha " + Chaves.Sufixo;
             var hoje = DateTime.Today;
             int id = bo.IncluirCampanha(promotora, nome, 10, "PDF", "PG", hoje.AddDays(-1), hoje.AddDays(1), tipo.Codigo,
                                         true, false, "aviso.pdf", login, "Descrição");
@@ -55,7 +55,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Contains(bo.ConsultarListaCamposDisponiveis(), c => c.NomeCampo == "CLNOMECLI");
 
             string nome = "Campos " + Chaves.Sufixo;
-            int id = bo.IncluirCamposObrigatorios(nome, "w6");
+            int id = bo.IncluirCamposObrigatorios(nome, "teste");
             Assert.Contains(bo.ConsultarListaCamposObrigatorios(), c => c.ID == id && c.Nome == nome);
 
             bo.IncluirCamposObrigatoriosDetalhes(id, 1, new CamposDisponiveis
@@ -85,7 +85,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoFormalizacao();
             string nome = "Formalização " + Chaves.Sufixo;
             int id = bo.IncluirFormalizacao(0, nome, "CCB", "PDF", "tpl-1", "pasta-1", true, false, true,
-                new FormalizacaoTAGs { new FormalizacaoTAG { Chave = "NOME" }, new FormalizacaoTAG { Chave = "CPF" } }, "w6");
+                new FormalizacaoTAGs { new FormalizacaoTAG { Chave = "NOME" }, new FormalizacaoTAG { Chave = "CPF" } }, "teste");
 
             var formalizacao = bo.ConsultarFormalizacao(id);
             Assert.Equal((nome, "tpl-1", "pasta-1", true, false, true),
@@ -96,7 +96,7 @@ namespace TELVOVIO.BPOConsig.Tests
 
             // A positive ID updates (the folder stays) and replaces the tags.
             Assert.Equal(id, bo.IncluirFormalizacao(id, nome + " alterada", "CCB", "PDF", "tpl-2", "pasta-2", false, true, false,
-                new FormalizacaoTAGs { new FormalizacaoTAG { Chave = "VALOR" } }, "w6"));
+                new FormalizacaoTAGs { new FormalizacaoTAG { Chave = "VALOR" } }, "teste"));
             formalizacao = bo.ConsultarFormalizacao(id);
             Assert.Equal((nome + " alterada", "tpl-2", "pasta-1", false, true),
                          (formalizacao.NomeFormalizacao, formalizacao.IDTemplate, formalizacao.IDPasta, formalizacao.CapturarSelfie,

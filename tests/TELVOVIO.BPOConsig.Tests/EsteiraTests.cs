@@ -40,7 +40,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             var bo = new BoEsteira();
             int codigo = bo.IncluirEsteira(new Esteira { NomeEsteira = nome });
-            bo.AtualizarAtividadesEsteira(codigo, "w6", Atividades());
+            bo.AtualizarAtividadesEsteira(codigo, "teste", Atividades());
             return codigo;
         }
 
@@ -78,7 +78,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Contains(bo.ConsultarListaEsteiras(), e => e.CodigoEsteira == codigo && e.NomeEsteira == nome + " alterada");
             Assert.Equal(1, bo.ConsultarEsteira_QtdListaPaginada(0, nome + " alterada"));
             Assert.Equal(codigo, Assert.Single(bo.ConsultarEsteira_ListaPaginada(0, nome, 0, 10)).CodigoEsteira);
-            Assert.Contains(bo.GetDataSetToCSV("w6").Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CODIGO_ESTEIRA"]) == codigo);
+            Assert.Contains(bo.GetDataSetToCSV("teste").Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt32(r["CODIGO_ESTEIRA"]) == codigo);
         }
 
         [Fact]
@@ -96,10 +96,10 @@ namespace TELVOVIO.BPOConsig.Tests
 
             // The second activity 1 fails: the delete of the stored ones is undone with it.
             var repetidas = new AtividadesEsteira { Atividades()[0], Atividades()[0] };
-            Assert.Throws<Exception>(() => bo.AtualizarAtividadesEsteira(codigo, "w6", repetidas));
+            Assert.Throws<Exception>(() => bo.AtualizarAtividadesEsteira(codigo, "teste", repetidas));
             Assert.Equal(5, bo.ConsultarAtividadesEsteira(codigo).Count);
 
-            bo.AtualizarAtividadesEsteira(codigo, "w6", new AtividadesEsteira { Atividades()[2] });
+            bo.AtualizarAtividadesEsteira(codigo, "teste", new AtividadesEsteira { Atividades()[2] });
             Assert.Equal(3, Assert.Single(bo.ConsultarAtividadesEsteira(codigo)).NumeroAtividade);
         }
 
@@ -148,7 +148,7 @@ namespace TELVOVIO.BPOConsig.Tests
             int codigo = CriarEsteira("Regras " + Chaves.Sufixo);
             int proposta = CriarProposta(codigo, 2);
 
-            bo.IncluirParametrosEsteira(0, codigo, "Parada na análise", 0, "gestor", TipoAcaoEsteira.Reprovar, new List<int> { 2, 5 }, "w6");
+            bo.IncluirParametrosEsteira(0, codigo, "Parada na análise", 0, "gestor", TipoAcaoEsteira.Reprovar, new List<int> { 2, 5 }, "teste");
             var regra = bo.ConsultarListaParametrosEsteira().Single(p => p.CodigoEsteira == codigo);
             var lida = bo.ConsultarParametroEsteira(regra.IDParametroEsteira);
             Assert.Equal(("Parada na análise", "gestor", TipoAcaoEsteira.Reprovar), (lida.NomeRegra, lida.LoginAcaoEsteira, lida.AcaoEsteira));
@@ -157,14 +157,14 @@ namespace TELVOVIO.BPOConsig.Tests
                             r => Convert.ToInt32(r["PRNRPROP"]) == proposta && Convert.ToInt32(r["AEIDEST"]) == regra.IDParametroEsteira);
 
             bo.IncluirParametrosEsteira(regra.IDParametroEsteira, codigo, "Parada na aprovação", 0, "gestor", TipoAcaoEsteira.Aprovar,
-                                        new List<int> { 3 }, "w6");
+                                        new List<int> { 3 }, "teste");
             Assert.Null(bo.ConsultarParametroEsteira(regra.IDParametroEsteira));
             var nova = bo.ConsultarListaParametrosEsteira().Single(p => p.CodigoEsteira == codigo);
             Assert.Equal(new[] { 3 }, bo.ConsultarAtividadesParametroEsteira(nova.IDParametroEsteira));
             Assert.DoesNotContain(bo.ConsultarPropostasParadasEsteiras().Tables[0].Rows.Cast<DataRow>(),
                                   r => Convert.ToInt32(r["PRNRPROP"]) == proposta);
 
-            bo.ExcluirParametrosEsteira(nova.IDParametroEsteira, "w6");
+            bo.ExcluirParametrosEsteira(nova.IDParametroEsteira, "teste");
             Assert.DoesNotContain(bo.ConsultarListaParametrosEsteira(), p => p.CodigoEsteira == codigo);
         }
     }

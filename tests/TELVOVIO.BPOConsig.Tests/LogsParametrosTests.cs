@@ -21,13 +21,13 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             var bo = new BoLogAPI();
             int proposta = Chaves.Numero();
-            string endPoint = "/w11/api/" + Chaves.Sufixo;
+            string endPoint = "/teste/api/" + Chaves.Sufixo;
 
-            bo.IncluirLogAPI(proposta, MetodosAPI.Post, "w11", "<xml/>");
+            bo.IncluirLogAPI(proposta, MetodosAPI.Post, "teste", "<xml/>");
             var log = new BoUtil().ObterRegistros("LOG_API", "SELECT LAXML FROM LOG_API WHERE LANRPROP = " + proposta);
             Assert.Equal("<xml/>", Linha(log)["LAXML"]);
 
-            int id = bo.IncluirLogRequest(proposta, endPoint, "POST", "w11", "{\"pedido\":1}");
+            int id = bo.IncluirLogRequest(proposta, endPoint, "POST", "teste", "{\"pedido\":1}");
             bo.IncluirLogResponse(id, 201, "{\"ok\":true}");
             var linha = Linha(bo.ConsultarLogApiExterna(DateTime.Today, DateTime.Today, endPoint, proposta));
             Assert.Equal(id, Convert.ToInt32(linha["RQIDREQ"]));
@@ -43,8 +43,8 @@ namespace TELVOVIO.BPOConsig.Tests
             int id1 = bo.GerarIDRequest(), id2 = bo.GerarIDRequest();
             Assert.True(id2 > id1);
 
-            string endPoint = "/w11/nlog/" + Chaves.Sufixo;
-            DatabaseTarget alvo = bo.RetornaConfiguracoesDatabase("w11");
+            string endPoint = "/teste/nlog/" + Chaves.Sufixo;
+            DatabaseTarget alvo = bo.RetornaConfiguracoesDatabase("teste");
             foreach (var nome in new[] { "IdRequisicao", "NumeroProposta", "EndPoint", "Method", "LoginUsuario" })
                 alvo.Parameters.Add(new DatabaseParameterInfo("p" + nome, "${event-properties:item=" + nome + "}"));
             alvo.Parameters.Add(new DatabaseParameterInfo("pBody", "${message}"));
@@ -52,13 +52,13 @@ namespace TELVOVIO.BPOConsig.Tests
             configuracao.AddRuleForAllLevels(alvo);
             using (var fabrica = new LogFactory(configuracao))
             {
-                var evento = new LogEventInfo(LogLevel.Info, "w11", "corpo " + id2);
+                var evento = new LogEventInfo(LogLevel.Info, "teste", "corpo " + id2);
                 evento.Properties["IdRequisicao"] = id2;
                 evento.Properties["NumeroProposta"] = 0;
                 evento.Properties["EndPoint"] = endPoint;
                 evento.Properties["Method"] = "GET";
-                evento.Properties["LoginUsuario"] = "w11";
-                fabrica.GetLogger("w11").Log(evento);
+                evento.Properties["LoginUsuario"] = "teste";
+                fabrica.GetLogger("teste").Log(evento);
                 fabrica.Flush();
             }
 
@@ -72,7 +72,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             var bo = new BoLogAPI();
             int proposta = Chaves.Numero();
-            int id = bo.IncluirLogWebHook(0, "/w11/webhook", "evento " + proposta);
+            int id = bo.IncluirLogWebHook(0, "/teste/webhook", "evento " + proposta);
 
             bo.LogWebHookAlterarNroProposta(id, proposta);
 
@@ -87,8 +87,8 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             var bo = new BoLogNaoPerturbe();
             int promotora = Chaves.Numero();
-            bo.IncluirLogConsultaNaoPerturbe("999990001", "TP", "11", "12345678909", "CONSIGWEB", "w11", promotora);
-            bo.IncluirLogConsultaNaoPerturbe("999990002", "TC", "21", "12345678909", "APIPROPOSTA", "w11", promotora);
+            bo.IncluirLogConsultaNaoPerturbe("999990001", "TP", "11", "12345678909", "CONSIGWEB", "teste", promotora);
+            bo.IncluirLogConsultaNaoPerturbe("999990002", "TC", "21", "12345678909", "APIPROPOSTA", "teste", promotora);
 
             Assert.Equal(2, bo.ConsultarRelatorioDeConsultas(promotora, DateTime.Today, DateTime.Today, "*").Tables[0].Rows.Count);
             Assert.Equal("999990002", Linha(bo.ConsultarRelatorioDeConsultas(promotora, DateTime.Today, DateTime.Today, "APIPROPOSTA"))["LNTELEFONE"]);
@@ -150,11 +150,11 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoListaRestritiva();
             string documento = Chaves.Numero().ToString("D11"), outro = Chaves.Numero().ToString("D11");
 
-            bo.IncluirListaRestritiva(documento, TipoSituacao.Ativo, "I", "w11", "fraude");
+            bo.IncluirListaRestritiva(documento, TipoSituacao.Ativo, "I", "teste", "fraude");
             var item = bo.ConsultaCpfCnpj(documento);
             Assert.Equal((TipoSituacao.Ativo, "fraude", 1), (item.Situacao, item.Motivo, item.NrSeq));
 
-            bo.IncluirListaRestritiva(documento, TipoSituacao.Inativo, "E", "w11", "liberado");
+            bo.IncluirListaRestritiva(documento, TipoSituacao.Inativo, "E", "teste", "liberado");
             Assert.Equal(TipoSituacao.Inativo, bo.ConsultaCpfCnpj(documento).Situacao);
             Assert.Null(bo.ConsultaCpfCnpj(outro));
         }
@@ -170,7 +170,7 @@ namespace TELVOVIO.BPOConsig.Tests
                 "INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (LAST_INSERT_ID(), 1, 'APR');" +
                 $"INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (50, '{dia}');");
 
-            var painel = new BoDashboard().ObterDashBoard("w11", data);
+            var painel = new BoDashboard().ObterDashBoard("teste", data);
             Assert.Equal(new[] { "Aprovadas 1 100", "Cadastradas 1 50", "Total 2 150" },
                 painel.PropostasCadastradas.Select(x => $"{x.SituacaoProposta} {x.Quantidade} {x.Valor}"));
             Assert.Equal(new[] { "Aprovadas 1 50", "Cadastradas 1 50" },
@@ -184,7 +184,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var cliente = new Cliente(0, "", DateTime.Today, "", DateTime.Today, "", "", "", "", default, default, default, "", false,
                 "", "", NaturezaOcupacao.Autonomo, "", DateTime.Today, 0, "Outros", descricao, "", 0, 0, "", default, "",
                 "", "", "", "", "", "", "", "", "", "", "", "", default, "", "", "", "", default, "", "", "", "", "",
-                "", "", DateTime.Today, 0, "", "", default, null, null, "w11");
+                "", "", DateTime.Today, 0, "", "", default, null, null, "teste");
             int codigo = cliente.DadosCliente.DadosEmpresa.CodigoProfissao;
 
             var util = new BoUtil();

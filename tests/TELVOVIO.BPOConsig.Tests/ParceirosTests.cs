@@ -48,8 +48,8 @@ namespace TELVOVIO.BPOConsig.Tests
         }
 
         public static int IncluirProposta(string pCPF, int pCodEmpr, int pTipoProposta, DateTime pDataCadastro) =>
-            Executar("INSERT INTO PROPOSTA (PRCPF, PRCODEMPR, PRTPPROP, PRDTCAD) VALUES (@p0, @p1, @p2, @p3)",
-                pCPF, pCodEmpr, pTipoProposta, pDataCadastro);
+            Executar("INSERT INTO PROPOSTA (PRCODCLI, PRCODEMPR, PRTPPROP, PRDTCAD) VALUES (@p0, @p1, @p2, @p3)",
+                Executar("INSERT INTO CLIENTE (CLCPF) VALUES (@p0)", pCPF), pCodEmpr, pTipoProposta, pDataCadastro);
     }
 
     public class ParceirosTests
@@ -63,9 +63,9 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal((token, new DateTime(2031, 1, 2)), (bo.ConsultarToken().IDToken, bo.ConsultarToken().DataDeValidade));
 
             int proposta = BancoParceiros.IncluirProposta("0", 0, (int)TiposConsig.TipoProposta.Refinanciamento, DateTime.Now);
-            bo.IncluirPropostaBancoMaxima(proposta, "PM" + proposta, "CT" + proposta, "w10", TiposConsig.TipoSituacaoProposta.Andamento);
+            bo.IncluirPropostaBancoMaxima(proposta, "PM" + proposta, "CT" + proposta, "teste", TiposConsig.TipoSituacaoProposta.Andamento);
             var maxima = bo.ConsultarPropostaBancoMaxima(proposta);
-            Assert.Equal(("PM" + proposta, "CT" + proposta, "w10", TiposConsig.TipoSituacaoProposta.Andamento, TiposConsig.TipoProposta.Refinanciamento),
+            Assert.Equal(("PM" + proposta, "CT" + proposta, "teste", TiposConsig.TipoSituacaoProposta.Andamento, TiposConsig.TipoProposta.Refinanciamento),
                 (maxima.NumeroPropostaMaxima, maxima.NumeroContratoMaxima, maxima.LoginCadastro, maxima.SituacaoProposta, maxima.TipoProposta));
 
             int tipo = Chaves.Numero();
@@ -100,15 +100,15 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(1, bo.ConsultarBancos_QtdListaPaginada(0, nome));
             Assert.Equal(nr, Assert.Single(bo.ConsultarBancos_ListaPaginada(0, nome, 0, 10)).CodigoBanco);
             Assert.Empty(bo.ConsultarBancos_ListaPaginada(0, nome, 1, 10));
-            Assert.Contains(bo.GetDataSetToCSV("w10").Tables[0].Rows.Cast<DataRow>(), r => Convert.ToString(r["NUMERO_BANCO"]) == nr);
+            Assert.Contains(bo.GetDataSetToCSV("teste").Tables[0].Rows.Cast<DataRow>(), r => Convert.ToString(r["NUMERO_BANCO"]) == nr);
         }
 
         [Fact]
         public void ApiTokenGravaEConsultaPorSistema()
         {
             string sistema = "SIS" + Chaves.Sufixo + Chaves.Numero();
-            new BoApiToken().IncluirToken(sistema, "Bearer", 3600, "acesso1", "renova1", "w10");
-            new BoApiToken(new DispatcherApiToken()).IncluirToken(sistema, "Bearer", 7200, "acesso2", "renova2", "w10");
+            new BoApiToken().IncluirToken(sistema, "Bearer", 3600, "acesso1", "renova1", "teste");
+            new BoApiToken(new DispatcherApiToken()).IncluirToken(sistema, "Bearer", 7200, "acesso2", "renova2", "teste");
 
             var token = new BoApiToken(new DispatcherApiToken()).ConsultarToken(sistema);
             Assert.Equal((sistema, "Bearer", 7200, "acesso2", "renova2"),
@@ -156,14 +156,14 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoDistribuicaoCessao();
             string nome = "Distrib " + Chaves.Sufixo + Chaves.Numero();
 
-            int id = bo.AtualizarDistribuicaoCessao(0, nome, "w10", new List<DistribuicaoCessaoDetalhes> { Regra(60, "C60", 6), Regra(180, "C180", 18) });
+            int id = bo.AtualizarDistribuicaoCessao(0, nome, "teste", new List<DistribuicaoCessaoDetalhes> { Regra(60, "C60", 6), Regra(180, "C180", 18) });
             Assert.True(id > 0);
             var distribuicao = bo.ConsultarDistribuicaoCessao(id);
             Assert.Equal((nome, TiposConsig.DistribuicaoCessaoStatus.Ativo), (distribuicao.NomeDistribuicaoCessao, distribuicao.Status));
             Assert.Equal(new[] { "C60", "C180" }, distribuicao.DistribCessaoDetalhes.Select(d => d.NumeroCessao));
 
             // An update renames and replaces the rules.
-            Assert.Equal(id, bo.AtualizarDistribuicaoCessao(id, nome + " B", "w10",
+            Assert.Equal(id, bo.AtualizarDistribuicaoCessao(id, nome + " B", "teste",
                 new List<DistribuicaoCessaoDetalhes> { Regra(365, "C365", 365), Regra(30, "C30", 30), Regra(90, "C90", 90) }));
             distribuicao = bo.ConsultarDistribuicaoCessao(id);
             Assert.Equal(nome + " B", distribuicao.NomeDistribuicaoCessao);

@@ -32,19 +32,19 @@ namespace TELVOVIO.BPOConsig.Tests
         private static int TabelaComEsteira(params AtividadeEsteira[] atividades)
         {
             var boEsteira = new BoEsteira();
-            int esteira = boEsteira.IncluirEsteira(new Esteira { NomeEsteira = "Esteira w7 " + Chaves.Sufixo });
+            int esteira = boEsteira.IncluirEsteira(new Esteira { NomeEsteira = "Esteira " + Chaves.Sufixo });
             var lista = new AtividadesEsteira();
             lista.AddRange(atividades);
-            boEsteira.AtualizarAtividadesEsteira(esteira, "w7", lista);
-            string nome = "Produto w7 " + Chaves.Sufixo + " " + Chaves.Numero();
+            boEsteira.AtualizarAtividadesEsteira(esteira, "teste", lista);
+            string nome = "Produto " + Chaves.Sufixo + " " + Chaves.Numero();
             var boProduto = new BoProduto();
             boProduto.IncluirProduto(new Produto { NomeProduto = nome, CodigoEsteira = esteira });
             int produto = Assert.Single(boProduto.ConsultarProduto_ListaPaginada(0, nome, 0, 0, 0, 10)).CodigoProduto;
             string promotora = Chaves.Numero().ToString();
             int empregador = Chaves.Numero();
             var boTabela = new BoTabelaFinanciamento();
-            boTabela.IncluirTabelaFinanciamento(1, promotora, empregador, "w7",
-                new TabelaFinanciamento { CodigoProduto = produto, CodigoTabela = "W7T" + produto, NomeTabela = "Tabela w7", Prazo = 24, Coeficiente = 0.055 });
+            boTabela.IncluirTabelaFinanciamento(1, promotora, empregador, "teste",
+                new TabelaFinanciamento { CodigoProduto = produto, CodigoTabela = "TT" + produto, NomeTabela = "Tabela teste", Prazo = 24, Coeficiente = 0.055 });
             return Assert.Single(boTabela.ConsultarTabelasFinanciamento(1, promotora, empregador)).ID;
         }
 
@@ -54,7 +54,7 @@ namespace TELVOVIO.BPOConsig.Tests
             new DateTime(2024, 3, 1), new DateTime(2026, 2, 1), TipoSituacaoProposta.Cadastro, false, idExterno, 0,
             CodigoUsuario, 0, "CESS-W7", 0);
 
-        private static int Incluir() => Incluir(TabelaPadrao.Value, "w7-" + Chaves.Sufixo + "-" + Chaves.Numero());
+        private static int Incluir() => Incluir(TabelaPadrao.Value, "teste-" + Chaves.Sufixo + "-" + Chaves.Numero());
 
         private static int AtividadeDaProposta(int numero) => new BoEsteira().ConsultarAtividadeEsteiraProposta(numero).NumeroAtividade;
 
@@ -62,14 +62,14 @@ namespace TELVOVIO.BPOConsig.Tests
         public void IncluiPropostaComPrimeiroPassoEAtualizaCadaCampo()
         {
             var bo = new BoProposta();
-            string id = "w7-" + Chaves.Sufixo + "-" + Chaves.Numero();
+            string id = "teste-" + Chaves.Sufixo + "-" + Chaves.Numero();
             int numero = Incluir(TabelaPadrao.Value, id);
 
             var proposta = bo.ConsultarProposta(numero);
             Assert.Equal((OrigemProposta.TelaConsignado, TipoProposta.Nova, id, "CESS-W7"), (proposta.OrigemProposta, proposta.TipoProposta, proposta.IDExterno, proposta.NumeroCessao));
             Assert.Equal((1000.0, 1010.0, 24, 55.5, 22.42), (proposta.ValorSolicitado, proposta.ValorFinanciado, proposta.Prazo, proposta.ValorParcela, proposta.TaxaCETAno));
             Assert.Equal((1, 2, 5, 6, 7), (proposta.CodigoMatriz, proposta.CodigoPromotora, proposta.CodigoLoja, proposta.CodigoEmpregador, proposta.CodigoOrgao));
-            Assert.Equal((TabelaPadrao.Value, "Tabela w7", 0.055), (proposta.IDTabelaFinanciamento, proposta.NomeTabela, proposta.Coeficiente));
+            Assert.Equal((TabelaPadrao.Value, "Tabela teste", 0.055), (proposta.IDTabelaFinanciamento, proposta.NomeTabela, proposta.Coeficiente));
             Assert.Equal((DataBase, CodigoUsuario.ToString()), (proposta.DataBase, proposta.CodigoUsuario));
             var atividade = new BoEsteira().ConsultarAtividadeEsteiraProposta(numero);
             Assert.Equal((proposta.CodigoEsteira, 1), (atividade.CodigoEsteira, atividade.NumeroAtividade));
@@ -138,7 +138,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             // The workflow has no activity 1, where IncluirPropostaConsignado puts every new proposal.
             int tabela = TabelaComEsteira(Atividade(2, 0, "", TipoAcaoProcessoEsteira.FinalizarEsteira));
-            string id = "w7-falha-" + Chaves.Sufixo + "-" + Chaves.Numero();
+            string id = "teste-falha-" + Chaves.Sufixo + "-" + Chaves.Numero();
 
             var erro = Assert.ThrowsAny<Exception>(() => Incluir(tabela, id));
             Assert.Equal(106, erro.Data["CodigoErro"]);
@@ -185,7 +185,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             var bo = new BoProposta();
             int numero = Incluir();
-            string login = "w7" + Chaves.Sufixo + Chaves.Numero();
+            string login = "teste" + Chaves.Sufixo + Chaves.Numero();
 
             bo.IncluirBloqueioProposta(numero, TipoBloqueioProposta.Consignado, "12345678901", login, 1);
             bo.IncluirBloqueioProposta(numero, TipoBloqueioProposta.Retencao, "12345678901", login, 1);

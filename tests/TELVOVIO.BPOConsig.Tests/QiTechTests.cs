@@ -30,20 +30,20 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoQiTech();
             string nome = "Rebate " + Chaves.Sufixo + Chaves.Numero();
 
-            int id = bo.AtualizarRebate(0, nome, "w10", new List<QiTechRebateDetalhes> { Detalhe(1.5), Detalhe(2.5) });
+            int id = bo.AtualizarRebate(0, nome, "teste", new List<QiTechRebateDetalhes> { Detalhe(1.5), Detalhe(2.5) });
             var rebate = bo.QiTechConsultarRebate(id);
             Assert.Equal(nome, rebate.NomeRebate);
             Assert.Equal(new[] { 1.5, 2.5 }, rebate.RegraDetalhes.Select(d => d.Amount));
             Assert.Equal(TiposConsig.QiTechRebateDestination.Banco, rebate.RegraDetalhes[0].Destinatario);
 
             // An update renames and replaces the details.
-            Assert.Equal(id, bo.AtualizarRebate(id, nome + " B", "w10", new List<QiTechRebateDetalhes> { Detalhe(3) }));
+            Assert.Equal(id, bo.AtualizarRebate(id, nome + " B", "teste", new List<QiTechRebateDetalhes> { Detalhe(3) }));
             rebate = bo.QiTechConsultarRebate(id);
             Assert.Equal(nome + " B", rebate.NomeRebate);
             Assert.Equal(3, Assert.Single(rebate.RegraDetalhes).Amount);
 
             // A detail that fails rolls back the rename, the deletion and the details already written.
-            var erro = Assert.Throws<Exception>(() => bo.AtualizarRebate(id, nome + " C", "w10",
+            var erro = Assert.Throws<Exception>(() => bo.AtualizarRebate(id, nome + " C", "teste",
                 new List<QiTechRebateDetalhes> { Detalhe(4), Detalhe(1e15) }));
             Assert.StartsWith("Erro na atualização dos Rebates: ", erro.Message);
             rebate = bo.QiTechConsultarRebate(id);
@@ -61,14 +61,14 @@ namespace TELVOVIO.BPOConsig.Tests
         public void RebateVinculadoATabelaFinanceiraEARegraDeCessao()
         {
             var bo = new BoQiTech("BPOCONSIG");
-            int id = bo.AtualizarRebate(0, "Rebate vinculo " + Chaves.Sufixo, "w10", new List<QiTechRebateDetalhes>());
+            int id = bo.AtualizarRebate(0, "Rebate vinculo " + Chaves.Sufixo, "teste", new List<QiTechRebateDetalhes>());
             Assert.Empty(bo.QiTechConsultarRebate(id).RegraDetalhes);
             Assert.False(bo.ExisteRebateVinculadoATabFin(id));
             Assert.False(bo.ExisteRebateVinculadoARegraDistribuicaoCessao(id));
 
             BancoParceiros.Executar("INSERT INTO TABELAFINANC (TFCATEG, TFCODPROM, TFCODEMPR, TFCODTAB, TFPRAZO, TFIDREB, TFDTCAD, TFDTALT) " +
                 "VALUES (0, 0, 0, @p0, 12, @p1, NOW(), NOW())", "W10" + Chaves.Numero(), id);
-            new BoDistribuicaoCessao().AtualizarDistribuicaoCessao(0, "Distrib rebate " + Chaves.Sufixo, "w10",
+            new BoDistribuicaoCessao().AtualizarDistribuicaoCessao(0, "Distrib rebate " + Chaves.Sufixo, "teste",
                 new List<DistribuicaoCessaoDetalhes> { new DistribuicaoCessaoDetalhes { DiasRecorrencia = 30, NumeroCessao = "C1", IDRebate = id } });
 
             Assert.True(bo.ExisteRebateVinculadoATabFin(id));
@@ -81,7 +81,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoQiTech("BPOCONSIG");
             string cpf = Cpf(), chave = "K" + Chaves.Sufixo + Chaves.Numero();
 
-            int id = bo.IncluirConsultaMargem("w10", cpf, "FGTS", chave, 0, 0);
+            int id = bo.IncluirConsultaMargem("teste", cpf, "FGTS", chave, 0, 0);
             var consulta = bo.QiTechConsultarMargem(chave);
             Assert.Equal(id, consulta.ID);
             Assert.Equal(Status.Aguardando, consulta.StatusConsulta);
@@ -97,11 +97,11 @@ namespace TELVOVIO.BPOConsig.Tests
             bo.AtualizarConsultaMargemIDMapaErro(id, 77);
             bo.AtualizarConsultaMargemProposta(id, 123);
             consulta = bo.QiTechConsultarMargem(chave);
-            Assert.Equal(("{\"b\":2}", Status.PropostaDigitada, 77, (int?)123, "w10"),
+            Assert.Equal(("{\"b\":2}", Status.PropostaDigitada, 77, (int?)123, "teste"),
                 (consulta.JSONResposta, consulta.StatusConsulta, consulta.IDMapaErro, consulta.NumeroProposta, consulta.Login));
 
             // The CPF's checks leave out the excluded ones.
-            int idExcluida = bo.IncluirConsultaMargemComResposta("w10", cpf, "FGTS", chave + "X", 0, 0, "{}", Status.Erro);
+            int idExcluida = bo.IncluirConsultaMargemComResposta("teste", cpf, "FGTS", chave + "X", 0, 0, "{}", Status.Erro);
             Assert.Equal(new[] { idExcluida, id }.OrderBy(x => x), bo.QiTechConsultarMargemCPF(cpf, "FGTS").Select(c => c.ID).OrderBy(x => x));
             bo.AtualizarStatusConsultaMargem(idExcluida, Status.Excluido);
             Assert.Equal(id, Assert.Single(bo.QiTechConsultarMargemCPF(cpf, "")).ID);
@@ -112,7 +112,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             GravarParametrosGerais(1);
             var bo = new BoQiTech();
-            string login = "w10" + Chaves.Numero(), k = "L" + Chaves.Sufixo + Chaves.Numero();
+            string login = "teste" + Chaves.Numero(), k = "L" + Chaves.Sufixo + Chaves.Numero();
             string Periodo(int dias, double valor) =>
                 "{\"due_date\":\"" + DateTime.Today.AddDays(dias).ToString("yyyy-MM-dd") + "\",\"amount\":" + valor.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}";
 
