@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MySqlConnector;
 using TELVOVIO.BPOConsig.BLL;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.Dados;
 using Xunit;
 using static TELVOVIO.BPOBack.DML.TiposBack;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
@@ -115,8 +113,8 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Contains("limite", Assert.Throws<Exception>(() => bo.ValidarPlano(promotora, 0, TipoConsultaFonte.Serasa, MetodoConsultaFonte.Lote)).Message);
 
             // This month's use (written by the lookup service) fills the balance and, once both quotas are used, blocks.
-            Executar("INSERT INTO PLANOCONSULTA_SALDO (PSCODPROM, PSANOMES, PSCODFONTE, PSMETODO, QTDMES, QTDADIC) " +
-                     "VALUES (@p, DATE_FORMAT(CURDATE(), '%Y%m'), 1, 1, 2, 1)", promotora);
+            BancoTeste.Executar("INSERT INTO PLANOCONSULTA_SALDO (PSCODPROM, PSANOMES, PSCODFONTE, PSMETODO, QTDMES, QTDADIC) " +
+                     "VALUES (@p0, DATE_FORMAT(CURDATE(), '%Y%m'), 1, 1, 2, 1)", promotora);
             var saldo = bo.ConsultarSaldoPlano(promotora).Single(d => d.EmpresaConsulta == TipoConsultaFonte.BigData);
             Assert.Equal((2, 1, 2, 1), (saldo.QuantidadeMes, saldo.QuantidadeAdic, saldo.QuantidadeConsumidaMes, saldo.QuantidadeConsumidaAdic));
             Assert.Equal(2, bo.ConsultarSaldoPlano(promotora).Count);
@@ -132,19 +130,8 @@ namespace TELVOVIO.BPOConsig.Tests
         private static int NovaPromotora()
         {
             int codigo = Chaves.Numero();
-            Executar("SET SESSION sql_mode = ''; INSERT INTO PROMOTORA (PRCODPROM, PRNOMEPROM, PRCODPLANO) VALUES (@p, 'Promotora plano', 0)", codigo);
+            BancoTeste.Executar("SET SESSION sql_mode = ''; INSERT INTO PROMOTORA (PRCODPROM, PRNOMEPROM, PRCODPLANO) VALUES (@p0, 'Promotora plano', 0)", codigo);
             return codigo;
-        }
-
-        private static void Executar(string pSql, int pValor)
-        {
-            using (var conexao = new MySqlConnection(((IDadosParaLogin)FactoryDados.CreateDALDados("")).StringConexao()))
-            using (var comando = new MySqlCommand(pSql, conexao))
-            {
-                conexao.Open();
-                comando.Parameters.AddWithValue("@p", pValor);
-                comando.ExecuteNonQuery();
-            }
         }
     }
 }

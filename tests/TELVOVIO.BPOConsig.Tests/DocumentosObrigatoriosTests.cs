@@ -64,7 +64,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.False(bo.ValidarCheckListDocumentosObrigatorios(proposta));
 
             int semSituacao = PropostaConsultasApoio.NovaProposta(lote, pTabela: tabela);
-            PropostaConsultasApoio.Sql($"DELETE FROM PROPOSTA_ESTEIRA WHERE PENRPROP = {semSituacao}");
+            BancoTeste.Executar("DELETE FROM PROPOSTA_ESTEIRA WHERE PENRPROP = @p0", semSituacao);
             Assert.True(bo.ValidarCheckListDocumentosObrigatorios(semSituacao));
         }
     }

@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MySqlConnector;
 using TELVOVIO.BPOAcesso.DML;
 using TELVOVIO.BPOConsig.BLL;
 using TELVOVIO.BPOConsig.DML;
 using TELVOVIO.BPOConsig.DML.Exceptions;
-using TELVOVIO.Dados;
 using Xunit;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
 
@@ -48,16 +46,7 @@ namespace TELVOVIO.BPOConsig.Tests
         // through BoProposta.
         private static int CriarProposta(int codigoEsteira, int atividade)
         {
-            string conexao = ((IDadosParaLogin)FactoryDados.CreateDALDados("BPOCONSIG")).StringConexao();
-            int numero;
-            using (var cn = new MySqlConnection(conexao))
-            {
-                cn.Open();
-                using var cmd = new MySqlCommand("INSERT INTO PROPOSTA (PRCODEST) VALUES (@esteira)", cn);
-                cmd.Parameters.AddWithValue("@esteira", codigoEsteira);
-                cmd.ExecuteNonQuery();
-                numero = (int)cmd.LastInsertedId;
-            }
+            int numero = BancoTeste.Executar("INSERT INTO PROPOSTA (PRCODEST) VALUES (@p0)", codigoEsteira);
             MoverProposta(numero, atividade);
             return numero;
         }

@@ -164,11 +164,9 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             // Two proposals on a day of a month no other test uses: one approved, one without a workflow step.
             var data = Chaves.DataUnica();
-            string dia = data.ToString("yyyy-MM-dd");
-            new BoUtil().ObterRegistros("PROPOSTA",
-                $"INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (100, '{dia}');" +
-                "INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (LAST_INSERT_ID(), 1, 'APR');" +
-                $"INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (50, '{dia}');");
+            int aprovada = BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (100, @p0)", data);
+            BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (@p0, 1, 'APR')", aprovada);
+            BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (50, @p0)", data);
 
             var painel = new BoDashboard().ObterDashBoard("teste", data);
             Assert.Equal(new[] { "Aprovadas 1 100", "Cadastradas 1 50", "Total 2 150" },

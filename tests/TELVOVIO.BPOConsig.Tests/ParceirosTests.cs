@@ -2,56 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using MySqlConnector;
 using TELVOVIO.BPOConsig.BLL;
 using TELVOVIO.BPOConsig.DAL;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.Dados;
 using Xunit;
 
 namespace TELVOVIO.BPOConsig.Tests
 {
-    /// <summary>
-    /// Rows that no job of the project writes (GED checklist, refin rates, proposals of other areas) and reads of
-    /// rows that no job reads back, straight on the test database.
-    /// </summary>
-    internal static class BancoParceiros
-    {
-        private static string Conexao => ((IDadosParaLogin)FactoryDados.CreateDALDados("BPOCONSIG")).StringConexao();
-
-        private static MySqlCommand Comando(MySqlConnection pConexao, string pSql, object[] pValores)
-        {
-            var comando = new MySqlCommand(pSql, pConexao);
-            for (int i = 0; i < pValores.Length; i++)
-                comando.Parameters.AddWithValue("@p" + i, pValores[i]);
-            return comando;
-        }
-
-        /// <summary>Runs the command and returns the new AUTO_INCREMENT id, if any.</summary>
-        public static int Executar(string pSql, params object[] pValores)
-        {
-            using var conexao = new MySqlConnection(Conexao);
-            conexao.Open();
-            using var comando = Comando(conexao, pSql, pValores);
-            comando.ExecuteNonQuery();
-            return (int)comando.LastInsertedId;
-        }
-
-        public static DataTable Ler(string pSql, params object[] pValores)
-        {
-            using var conexao = new MySqlConnection(Conexao);
-            conexao.Open();
-            using var comando = Comando(conexao, pSql, pValores);
-            var tabela = new DataTable();
-            tabela.Load(comando.ExecuteReader());
-            return tabela;
-        }
-
-        public static int IncluirProposta(string pCPF, int pCodEmpr, int pTipoProposta, DateTime pDataCadastro) =>
-            Executar("INSERT INTO PROPOSTA (PRCODCLI, PRCODEMPR, PRTPPROP, PRDTCAD) VALUES (@p0, @p1, @p2, @p3)",
-                Executar("INSERT INTO CLIENTE (CLCPF) VALUES (@p0)", pCPF), pCodEmpr, pTipoProposta, pDataCadastro);
-    }
-
     public class ParceirosTests
     {
         [Fact]
@@ -62,20 +19,20 @@ namespace TELVOVIO.BPOConsig.Tests
             bo.IncluirToken(token, new DateTime(2031, 1, 2));
             Assert.Equal((token, new DateTime(2031, 1, 2)), (bo.ConsultarToken().IDToken, bo.ConsultarToken().DataDeValidade));
 
-            int proposta = BancoParceiros.IncluirProposta("0", 0, (int)TiposConsig.TipoProposta.Refinanciamento, DateTime.Now);
+            int proposta = BancoTeste.IncluirProposta("0", 0, (int)TiposConsig.TipoProposta.Refinanciamento, DateTime.Now);
             bo.IncluirPropostaBancoMaxima(proposta, "PM" + proposta, "CT" + proposta, "teste", TiposConsig.TipoSituacaoProposta.Andamento);
             var maxima = bo.ConsultarPropostaBancoMaxima(proposta);
             Assert.Equal(("PM" + proposta, "CT" + proposta, "teste", TiposConsig.TipoSituacaoProposta.Andamento, TiposConsig.TipoProposta.Refinanciamento),
                 (maxima.NumeroPropostaMaxima, maxima.NumeroContratoMaxima, maxima.LoginCadastro, maxima.SituacaoProposta, maxima.TipoProposta));
 
             int tipo = Chaves.Numero();
-            BancoParceiros.Executar("INSERT INTO MAXIMA_GED (MGTPPROP, MGTIPODOC, MGSEQBANCO) VALUES (@p0, 4, 1), (@p0, 8, 2)", tipo);
+            BancoTeste.Executar("INSERT INTO MAXIMA_GED (MGTPPROP, MGTIPODOC, MGSEQBANCO) VALUES (@p0, 4, 1), (@p0, 8, 2)", tipo);
             var ged = bo.ConsultarCheckListGEDMaxima((TiposConsig.TipoProposta)tipo);
             Assert.Equal(new[] { TiposConsig.ConverterTipoDocumento(4), TiposConsig.ConverterTipoDocumento(8) }, ged.Select(g => g.TipoDocumento));
             Assert.Null(bo.ConsultarCheckListGEDMaxima((TiposConsig.TipoProposta)Chaves.Numero()));
 
             string cpf = Chaves.Numero().ToString("D11");
-            BancoParceiros.Executar("INSERT INTO MAXIMA_CPF_REFIN (MRCPF, MRTAXA) VALUES (@p0, 1.85)", cpf);
+            BancoTeste.Executar("INSERT INTO MAXIMA_CPF_REFIN (MRCPF, MRTAXA) VALUES (@p0, 1.85)", cpf);
             Assert.Equal(1.85, bo.ConsultarCPFRefin(cpf).TaxaRefin, 6);
         }
 
@@ -179,11 +136,11 @@ namespace TELVOVIO.BPOConsig.Tests
             int empregador = Chaves.Numero(), rebate = -1;
             bo.RetornarRebateECessaoPorDiasRecorrencia(cpf, empregador, id, ref cessao, ref rebate);
             Assert.Equal(("C365", 365), (cessao, rebate));
-            BancoParceiros.IncluirProposta(cpf, empregador, 1, DateTime.Today.AddDays(-45));
-            BancoParceiros.IncluirProposta(cpf, empregador + 1, 1, DateTime.Today.AddDays(-2));
+            BancoTeste.IncluirProposta(cpf, empregador, 1, DateTime.Today.AddDays(-45));
+            BancoTeste.IncluirProposta(cpf, empregador + 1, 1, DateTime.Today.AddDays(-2));
             bo.RetornarRebateECessaoPorDiasRecorrencia(cpf, empregador, id, ref cessao, ref rebate);
             Assert.Equal(("C90", 90), (cessao, rebate));
-            BancoParceiros.IncluirProposta(cpf, empregador, 1, DateTime.Today.AddDays(-10));
+            BancoTeste.IncluirProposta(cpf, empregador, 1, DateTime.Today.AddDays(-10));
             bo.RetornarRebateECessaoPorDiasRecorrencia(cpf, empregador, id, ref cessao, ref rebate);
             Assert.Equal(("C30", 30), (cessao, rebate));
         }
@@ -195,7 +152,7 @@ namespace TELVOVIO.BPOConsig.Tests
             new BoCessaoVellevik().IncluirOperacaoCessaoVellevik("R1", "CLI1", proposta, "CT" + proposta, "CES1", "12345678901", 2,
                 new DateTime(2030, 5, 10), 150.25, 300.5);
 
-            var linha = Assert.Single(BancoParceiros.Ler("SELECT * FROM CESSAO_VELLEVIK WHERE CVNRPROP = @p0", proposta).Rows.Cast<DataRow>());
+            var linha = Assert.Single(BancoTeste.Ler("SELECT * FROM CESSAO_VELLEVIK WHERE CVNRPROP = @p0", proposta).Rows.Cast<DataRow>());
             Assert.Equal(("CT" + proposta, "CES1", 2, new DateTime(2030, 5, 10), 150.25m, 300.50m),
                 ((string)linha["CVNRCONTRATO"], (string)linha["CVNRCESS"], Convert.ToInt32(linha["CVNRPARC"]), (DateTime)linha["CVDTPARC"],
                  (decimal)linha["CVVLRPARC"], (decimal)linha["CVSOMAVLRPARC"]));

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
-using MySqlConnector;
 using TELVOVIO.BPOConsig.BLL;
 using TELVOVIO.BPOConsig.DML;
-using TELVOVIO.Dados;
 using Xunit;
 using static TELVOVIO.BPOConsig.DML.TiposConsig;
 
@@ -38,8 +36,8 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             // No job of this area writes the blocks (DispatcherProposta does), so the rows are put in directly.
             foreach (var tipo in new[] { "R", "C" })
-                Executar("INSERT INTO PROPOSTA_BLOQUEIO (PBNRPROP, PBTPPROP, PBCPF, PBLOGIN, PBNRATIV, PBDTBLOQ) VALUES (@p, @t, @c, 'login', 5, NOW())",
-                    ("@p", proposta), ("@t", tipo), ("@c", cpf));
+                BancoTeste.Executar("INSERT INTO PROPOSTA_BLOQUEIO (PBNRPROP, PBTPPROP, PBCPF, PBLOGIN, PBNRATIV, PBDTBLOQ) VALUES (@p0, @p1, @p2, 'login', 5, NOW())",
+                    proposta, tipo, cpf);
 
             var bloqueio = Assert.Single(new BoRetencao().ConsultarBloqueioPropostaCPF(cpf));
             Assert.Equal(proposta, bloqueio.NumeroProposta);
@@ -76,7 +74,7 @@ namespace TELVOVIO.BPOConsig.Tests
 
             // The list of deduction codes has no job that writes it.
             string codigo = "D" + proposta;
-            Executar("INSERT INTO SAA_BANCOS (SBCODDESC, SBNOMEBANCO) VALUES (@c, 'Banco')", ("@c", codigo));
+            BancoTeste.Executar("INSERT INTO SAA_BANCOS (SBCODDESC, SBNOMEBANCO) VALUES (@p0, 'Banco')", codigo);
             Assert.True(bo.ConsultarCodigoDesconto(codigo));
             Assert.False(bo.ConsultarCodigoDesconto("X" + proposta));
         }
@@ -137,16 +135,6 @@ namespace TELVOVIO.BPOConsig.Tests
             bo.AlterarQuestionario(new QuestionarioAuxBR { NumeroProposta = proposta, Resposta2 = true }, "login");
             lido = bo.ConsultarQuestionario(proposta);
             Assert.True(lido.Resposta2 && !lido.Resposta1 && !lido.Resposta7);
-        }
-
-        private static void Executar(string pSql, params (string Nome, object Valor)[] pValores)
-        {
-            string conexao = ((IDadosParaLogin)FactoryDados.CreateDALDados("")).StringConexao();
-            using var conn = new MySqlConnection(conexao);
-            conn.Open();
-            using var cmd = new MySqlCommand(pSql, conn);
-            foreach (var (nome, valor) in pValores) cmd.Parameters.AddWithValue(nome, valor);
-            cmd.ExecuteNonQuery();
         }
     }
 }

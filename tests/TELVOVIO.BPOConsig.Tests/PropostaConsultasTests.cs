@@ -168,7 +168,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var bo = new BoProposta();
             int numero = PropostaConsultasApoio.NovaProposta(Chaves.Numero(), TipoProposta.RefinTransfer, pIDExterno: "B" + Chaves.Sufixo + Chaves.Numero());
             int historico = Chaves.Numero();
-            PropostaConsultasApoio.Sql($"INSERT INTO HISTORICO_FINANCEIRO (HFCODHIST, HFDESCRICAO, HFTPHIST) VALUES ({historico}, 'Portab {historico}', 'P')");
+            BancoTeste.Executar("INSERT INTO HISTORICO_FINANCEIRO (HFCODHIST, HFDESCRICAO, HFTPHIST) VALUES (@p0, @p1, 'P')", historico, "Portab " + historico);
             var vencimento = new DateTime(2030, 2, 1);
             bo.IncluirPropostaDadosTransf(numero, TipoProposta.RefinTransfer, "001", "D1", "C1", "ID1", 321.5, "LINHA", "QR", vencimento, 999, historico.ToString(), 48, "237", "1234", "99999", "9", "{}");
             bo.AtualizarPropostaDadosTransf(numero, 1, "341", "C2", "ID2", 400, vencimento.AddDays(5));
@@ -244,13 +244,7 @@ namespace TELVOVIO.BPOConsig.Tests
         }
 
         /// <summary>Clients are written by DispatcherCliente, whose jobs are not under test here.</summary>
-        public static int NovoCliente(string pNome, string pCPF)
-        {
-            var ds = Sql($"INSERT INTO CLIENTE (CLNOMECLI, CLCPF) VALUES ('{pNome}', '{pCPF}'); SELECT LAST_INSERT_ID()");
-            return Convert.ToInt32(ds.Tables[0].Rows[0][0]);
-        }
-
-        public static System.Data.DataSet Sql(string pSql) =>
-            TELVOVIO.Dados.FactoryDados.CreateDALDados("teste").GetDataSet("teste", pSql);
+        public static int NovoCliente(string pNome, string pCPF) =>
+            BancoTeste.Executar("INSERT INTO CLIENTE (CLNOMECLI, CLCPF) VALUES (@p0, @p1)", pNome, pCPF);
     }
 }

@@ -66,7 +66,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.False(bo.ExisteRebateVinculadoATabFin(id));
             Assert.False(bo.ExisteRebateVinculadoARegraDistribuicaoCessao(id));
 
-            BancoParceiros.Executar("INSERT INTO TABELAFINANC (TFCATEG, TFCODPROM, TFCODEMPR, TFCODTAB, TFPRAZO, TFIDREB, TFDTCAD, TFDTALT) " +
+            BancoTeste.Executar("INSERT INTO TABELAFINANC (TFCATEG, TFCODPROM, TFCODEMPR, TFCODTAB, TFPRAZO, TFIDREB, TFDTCAD, TFDTALT) " +
                 "VALUES (0, 0, 0, @p0, 12, @p1, NOW(), NOW())", "W10" + Chaves.Numero(), id);
             new BoDistribuicaoCessao().AtualizarDistribuicaoCessao(0, "Distrib rebate " + Chaves.Sufixo, "teste",
                 new List<DistribuicaoCessaoDetalhes> { new DistribuicaoCessaoDetalhes { DiasRecorrencia = 30, NumeroCessao = "C1", IDRebate = id } });
@@ -171,7 +171,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal("Parâmetro " + ausente + " não cadastrado. Favor realizar parametrização no AppAcesso.", Mensagem(ausente));
 
             string incompleto = "PRW10INCOMPLETO" + Chaves.Sufixo;
-            BancoParceiros.Executar("INSERT INTO PARAMETROS_JSON (PJPRODUTO, PJNOME, PJJSON) VALUES ('Consig', @p0, @p1)",
+            BancoTeste.Executar("INSERT INTO PARAMETROS_JSON (PJPRODUTO, PJNOME, PJJSON) VALUES ('Consig', @p0, @p1)",
                 incompleto, "{\"QtdPeriodoFGTS\":1}");
             Assert.StartsWith("Parâmetro ParametrosGerais incompleto.", Mensagem(incompleto));
         }
@@ -184,7 +184,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var parametros = new ParametrosGerais { QtdPeriodoFGTS = pQtdPeriodoFGTS };
             foreach (var p in typeof(ParametrosGerais).GetProperties().Where(p => p.PropertyType == typeof(string)))
                 p.SetValue(parametros, p.Name);
-            BancoParceiros.Executar("INSERT INTO PARAMETROS_JSON (PJPRODUTO, PJNOME, PJJSON) VALUES ('Consig', 'PRCONSIGPARAMETROSGERAIS', @p0) " +
+            BancoTeste.Executar("INSERT INTO PARAMETROS_JSON (PJPRODUTO, PJNOME, PJJSON) VALUES ('Consig', 'PRCONSIGPARAMETROSGERAIS', @p0) " +
                 "ON DUPLICATE KEY UPDATE PJJSON = @p0", JsonConvert.SerializeObject(parametros));
         }
     }
