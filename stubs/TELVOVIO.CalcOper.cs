@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TELVOVIO.Modulos.DML;
 using TELVOVIO.Modulos.DML.JDEnum;
+using TELVOVIO.Util;
 
 namespace TELVOVIO.CalcOper.DML
 {
@@ -315,7 +316,6 @@ namespace TELVOVIO.CalcOper.BLL
             if (pValorMeta != ValorMeta.VP || pCondicoes.TipoFluxoParcela != TipoFluxoLeasing.Customizado)
                 throw new NotSupportedException("Somente a meta de valor presente sobre fluxo customizado é calculada.");
 
-            double taxa = pCondicoes.TaxaCliente / 100;
             IOC ioc = pRegra.TaxaPrazos.Iof.IocRegra;
             bool calculaIOC = pRegra.TaxaPrazos.Iof.Tipo == TipoIOC.Decreto2219;
             var simulacao = new Simulacao { DataBase = pCondicoes.DataBase };
@@ -323,7 +323,7 @@ namespace TELVOVIO.CalcOper.BLL
             foreach (Parcela fluxo in pCondicoes.FluxoParcelas)
             {
                 double dias = fluxo.DataVencimento.Subtract(pCondicoes.DataBase).TotalDays;
-                double principal = Math.Round(fluxo.ValorParcela / Math.Pow(1 + taxa, dias / 30), 2);
+                double principal = Math.Round(fluxo.ValorParcela / Fator(pCondicoes.TaxaCliente, dias / 30), 2);
                 simulacao.Parcelas.Add(new Parcela
                 {
                     Numero = simulacao.Parcelas.Count + 1,
@@ -354,18 +354,25 @@ namespace TELVOVIO.CalcOper.BLL
                 simulacao.VencimentoUltimoData = simulacao.Parcelas[simulacao.Parcelas.Count - 1].DataVencimento;
             }
 
-            simulacao.Taxa.Cl = TaxaMensalEAnual(taxa);
+            simulacao.Taxa.Cl = TaxaMensalEAnual(pCondicoes.TaxaCliente);
             simulacao.Taxa.Cet = TaxaMensalEAnual(TaxaInternaMensal(simulacao.ValorLiquido, simulacao.Parcelas, pCondicoes.DataBase));
             return simulacao;
         }
 
+        /// <summary>
+        /// Compound factor of a monthly rate (in %) over a number of months, the same PMT/PV factor that the
+        /// caller uses from TELVOVIO.Util.
+        /// </summary>
+        private static double Fator(double pTaxaMensal, double pMeses) =>
+            Matemati.L_Fin(pTaxaMensal, Matemati.TpRetFin.TppmtPv, TpJrSC.Composto, Matemati.TpRetFin.PMT, pMeses);
+
         private static TaxaMesAno TaxaMensalEAnual(double pTaxaMensal)
         {
-            return new TaxaMesAno { Mes = Math.Round(pTaxaMensal * 100, 6), Ano = Math.Round((Math.Pow(1 + pTaxaMensal, 12) - 1) * 100, 6) };
+            return new TaxaMesAno { Mes = Math.Round(pTaxaMensal, 6), Ano = Math.Round((Fator(pTaxaMensal, 12) - 1) * 100, 6) };
         }
 
         /// <summary>
-        /// Monthly rate (exponential, over days/30) at which the instalments' present value equals what the client
+        /// Monthly rate in % (exponential, over days/30) at which the instalments' present value equals what the client
         /// receives at the base date: the CET of the cash flow. Found by bisection.
         /// </summary>
         private static double TaxaInternaMensal(double pValorLiberado, Parcelas pParcelas, DateTime pDataBase)
@@ -374,9 +381,9 @@ namespace TELVOVIO.CalcOper.BLL
                 return 0;
 
             Func<double, double> valorPresente = taxa => pParcelas.Sum(p =>
-                p.ValorParcela / Math.Pow(1 + taxa, p.DataVencimento.Subtract(pDataBase).TotalDays / 30));
-            double minima = 0, maxima = 1;
-            while (valorPresente(maxima) > pValorLiberado && maxima < 1000)
+                p.ValorParcela / Fator(taxa, p.DataVencimento.Subtract(pDataBase).TotalDays / 30));
+            double minima = 0, maxima = 100;
+            while (valorPresente(maxima) > pValorLiberado && maxima < 100000)
                 maxima *= 2;
             for (int i = 0; i < 200; i++)
             {
