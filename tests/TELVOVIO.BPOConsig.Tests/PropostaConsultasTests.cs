@@ -222,24 +222,26 @@ namespace TELVOVIO.BPOConsig.Tests
         }
 
         /// <summary>A financing table of a new product of this type and checklist; returns the table's ID.</summary>
-        public static int NovaTabela(TipoProduto pTipoProduto, int pIDDocumentosObrigatorios)
+        public static int NovaTabela(TipoProduto pTipoProduto, int pIDDocumentosObrigatorios) =>
+            NovaTabela(new Produto { TipoProduto = pTipoProduto, IDDocumentosObrigatorios = pIDDocumentosObrigatorios }, 0);
+
+        /// <summary>
+        /// A financing table ("Tabela teste", 24 months) of the product given, included here under a new name for a
+        /// promoter and employer of its own; returns the table's ID.
+        /// </summary>
+        public static int NovaTabela(Produto pProduto, double pCoeficiente)
         {
-            string nome = "Produto W8 " + Chaves.Sufixo + " " + Chaves.Numero();
+            pProduto.NomeProduto = "Produto " + Chaves.Sufixo + " " + Chaves.Numero();
+            pProduto.LimitesRiscoMaximo = new List<ProdRiscoMaximo>();
             var boProduto = new BoProduto();
-            boProduto.IncluirProduto(new Produto
-            {
-                NomeProduto = nome,
-                TipoProduto = pTipoProduto,
-                IDDocumentosObrigatorios = pIDDocumentosObrigatorios,
-                LimitesRiscoMaximo = new List<ProdRiscoMaximo>()
-            });
-            int produto = Assert.Single(boProduto.ConsultarProduto_ListaPaginada(0, nome, 0, 0, 0, 10)).CodigoProduto;
+            boProduto.IncluirProduto(pProduto);
+            int produto = Assert.Single(boProduto.ConsultarProduto_ListaPaginada(0, pProduto.NomeProduto, 0, 0, 0, 10)).CodigoProduto;
 
             string promotora = Chaves.Numero().ToString();
             int empregador = Chaves.Numero();
             var boTabela = new BoTabelaFinanciamento();
             boTabela.IncluirTabelaFinanciamento(1, promotora, empregador, "teste",
-                new TabelaFinanciamento { CodigoProduto = produto, CodigoTabela = "W8", NomeTabela = nome, Prazo = 24 });
+                new TabelaFinanciamento { CodigoProduto = produto, CodigoTabela = "TT" + produto, NomeTabela = "Tabela teste", Prazo = 24, Coeficiente = pCoeficiente });
             return Assert.Single(boTabela.ConsultarTabelasFinanciamento(1, promotora, empregador)).ID;
         }
 

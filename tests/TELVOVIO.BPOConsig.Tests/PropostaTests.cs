@@ -36,16 +36,7 @@ namespace TELVOVIO.BPOConsig.Tests
             var lista = new AtividadesEsteira();
             lista.AddRange(atividades);
             boEsteira.AtualizarAtividadesEsteira(esteira, "teste", lista);
-            string nome = "Produto " + Chaves.Sufixo + " " + Chaves.Numero();
-            var boProduto = new BoProduto();
-            boProduto.IncluirProduto(new Produto { NomeProduto = nome, CodigoEsteira = esteira });
-            int produto = Assert.Single(boProduto.ConsultarProduto_ListaPaginada(0, nome, 0, 0, 0, 10)).CodigoProduto;
-            string promotora = Chaves.Numero().ToString();
-            int empregador = Chaves.Numero();
-            var boTabela = new BoTabelaFinanciamento();
-            boTabela.IncluirTabelaFinanciamento(1, promotora, empregador, "teste",
-                new TabelaFinanciamento { CodigoProduto = produto, CodigoTabela = "TT" + produto, NomeTabela = "Tabela teste", Prazo = 24, Coeficiente = 0.055 });
-            return Assert.Single(boTabela.ConsultarTabelasFinanciamento(1, promotora, empregador)).ID;
+            return PropostaConsultasApoio.NovaTabela(new Produto { CodigoEsteira = esteira }, 0.055);
         }
 
         private static int Incluir(int tabela, string idExterno) => new BoProposta().IncluirPropostaConsignado(
