@@ -69,7 +69,6 @@ namespace TELVOVIO.BPOConsig.BLL
                                     string pBairro, string pCidade, string pUF, string pDDDCom, string pTelefoneCOM, string pDDDCel,
                                     string pTelefoneCEL, string pEmail, string pLoginCadastro)
         {
-            // pAtuaNaProposta is accepted but never copied onto the Gerente.
             DispatcherGerente dspGerente = new DispatcherGerente();
             Gerente lGerente = new Gerente();
 
@@ -78,6 +77,7 @@ namespace TELVOVIO.BPOConsig.BLL
             // of these strings throws NullReferenceException before any database call.
             lGerente.NomeGerente = pNomeGerente.ToUpper();
             lGerente.CPF = pCPF;
+            lGerente.AtuaNaProposta = pAtuaNaProposta;
             lGerente.NumeroCertificacao = pNumeroCertificacao;
             lGerente.EnderecoComercial.CEP = pCEP;
             lGerente.EnderecoComercial.Logradouro = pLogradouro.ToUpper();
@@ -125,8 +125,7 @@ namespace TELVOVIO.BPOConsig.BLL
                                     string pBairro, string pCidade, string pUF, string pDDDCom, string pTelefoneCOM, string pDDDCel,
                                     string pTelefoneCEL, string pEmail, string pLoginAlteracao)
         {
-            // This builds a new Gerente rather than loading the stored one. The CPF is never set,
-            // and pAtuaNaProposta is ignored, as in the inclusion.
+            // This builds a new Gerente rather than loading the stored one. The CPF is never set.
             DispatcherGerente dspGerente = new DispatcherGerente();
             Gerente lGerente = new Gerente();
 
@@ -134,6 +133,7 @@ namespace TELVOVIO.BPOConsig.BLL
             lGerente.PromotoraGerente.Codigo = pCodigoPromotora;
             // The same upper-case rule and null sensitivity apply as in IncluirGerente.
             lGerente.NomeGerente = pNomeGerente.ToUpper();
+            lGerente.AtuaNaProposta = pAtuaNaProposta;
             lGerente.NumeroCertificacao = pNumeroCertificacao;
             lGerente.EnderecoComercial.CEP = pCEP;
             lGerente.EnderecoComercial.Logradouro = pLogradouro.ToUpper();

@@ -85,7 +85,7 @@ namespace TELVOVIO.BPOConsig.BLL
             // visible through oOperador.
             oOperador.Email = pEmail;
             oOperador.DadosCadastro.UsuarioInclusao = pLoginCadastro;
-            // pAtuaNaProposta is accepted but never assigned to the operator.
+            oOperador.AtuaNaProposta = pAtuaNaProposta;
             oOperador.CodigoBanco = pCodigoBanco;
 
             int pCodigoOperador = 0;
@@ -111,8 +111,7 @@ namespace TELVOVIO.BPOConsig.BLL
             DispatcherOperador oDPOperador = new DispatcherOperador();
             Operador oOperador = new Operador();
             
-            // The CPF is not set on update, so this call does not carry it. As on insert,
-            // pAtuaNaProposta is ignored.
+            // The CPF is not set on update, so this call does not carry it.
             oOperador.Codigo = pCodigoOperador;
             oOperador.GerenteOperador.Codigo = pCodigoGerente;
             oOperador.NomeOperador = pNomeOperador.ToUpper();
@@ -130,6 +129,7 @@ namespace TELVOVIO.BPOConsig.BLL
             oOperador.TelefoneCelular.NumeroTelefone = pTelefoneCEL;
             oOperador.Email = pEmail;
             oOperador.DadosCadastro.UsuarioAlteracao = pLoginAlteracao;
+            oOperador.AtuaNaProposta = pAtuaNaProposta;
             oOperador.CodigoBanco = pCodigoBanco;
 
             try

@@ -114,12 +114,12 @@ namespace TELVOVIO.BPOConsig.DAL
         /// <returns>Código do Gerente gerado</returns>
         public int IncluirGerente(Gerente pGer)
         {
-            // Positional values must match the procedure's parameter order; "S" is sent as a fixed
-            // flag, and the trailing 0 is the output slot for the new manager code.
+            // Positional values must match the procedure's parameter order; the trailing 0 is the
+            // output slot for the new manager code.
             object[] vValores = {pGer.PromotoraGerente.Codigo, 
                                  pGer.NomeGerente,
                                  pGer.CPF, 
-                                 "S",
+                                 pGer.AtuaNaProposta ? "S" : "N",
                                  pGer.NumeroCertificacao, 
                                  pGer.EnderecoComercial.CEP,
                                  pGer.EnderecoComercial.Logradouro,
@@ -151,7 +151,7 @@ namespace TELVOVIO.BPOConsig.DAL
             object[] vValores = {pGer.Codigo, 
                                  pGer.PromotoraGerente.Codigo, 
                                  pGer.NomeGerente, 
-                                 "S",
+                                 pGer.AtuaNaProposta ? "S" : "N",
                                  pGer.NumeroCertificacao,
                                  pGer.EnderecoComercial.CEP,
                                  pGer.EnderecoComercial.Logradouro,

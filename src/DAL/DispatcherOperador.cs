@@ -168,7 +168,7 @@ namespace TELVOVIO.BPOConsig.DAL
              pOpe.TelefoneCelular.DDD,
              pOpe.TelefoneCelular.NumeroTelefone,
              email,
-             "S",
+             pOpe.AtuaNaProposta ? "S" : "N",
              pOpe.CodigoBanco,
              pOpe.DadosCadastro.UsuarioInclusao, 
              default(Int32) 
@@ -221,7 +221,7 @@ namespace TELVOVIO.BPOConsig.DAL
              pOpe.TelefoneCelular.DDD,
              pOpe.TelefoneCelular.NumeroTelefone,
              email,
-             "S",
+             pOpe.AtuaNaProposta ? "S" : "N",
              pOpe.CodigoBanco,
              pOpe.DadosCadastro.UsuarioAlteracao
             };

@@ -71,6 +71,8 @@ namespace TELVOVIO.BPOConsig.DML
 
         public string NumeroCertificacao { get; set; }
 
+        public bool AtuaNaProposta { get; set; }
+
         public Endereco EnderecoComercial
         {
             // Created empty on first read, so a null check never detects a missing address.

@@ -39,14 +39,14 @@ namespace TELVOVIO.BPOConsig.Tests
                 new List<string> { "a@teste.com", "", "b@teste.com" }, 1500.5, codigoExterno, "RET" + codigoExterno, true, false,
                 "001", "1111", "22222", "3", Login, "gerente resp", "https://hook", "key1", "https://hook2", "key2");
 
-        internal static int NovoGerente(int promotora, string nome, string cpf = null) =>
-            new BoGerente().IncluirGerente(promotora.ToString(), nome, cpf ?? Documento(), true, "CERT1", "01310100", "avenida paulista",
+        internal static int NovoGerente(int promotora, string nome, string cpf = null, bool atuaNaProposta = true) =>
+            new BoGerente().IncluirGerente(promotora.ToString(), nome, cpf ?? Documento(), atuaNaProposta, "CERT1", "01310100", "avenida paulista",
                 "1000", "sala 1", "bela vista", "sao paulo", "SP", "11", "33334444", "11", "988887777", "gerente@teste.com", Login);
 
-        internal static int NovoOperador(int gerente, string nome, string cpf = null) =>
+        internal static int NovoOperador(int gerente, string nome, string cpf = null, bool atuaNaProposta = true) =>
             new BoOperador().IncluirOperador(gerente.ToString(), nome, cpf ?? Documento(), "CERT2", "01310100", "avenida paulista",
                 "1000", "sala 1", "bela vista", "sao paulo", "SP", "11", "33334444", "11", "988887777",
-                new List<string> { "op@teste.com" }, true, "341", Login);
+                new List<string> { "op@teste.com" }, atuaNaProposta, "341", Login);
 
         internal static int NovaLoja(int operador, string nome, TipoRetencaoLoja retencao, string cnpj = null) =>
             new BoLoja().IncluirLoja(operador.ToString(), nome, TipoPessoa.Juridica, cnpj ?? Documento(), "ME", "ATIVA", "obs",
@@ -169,7 +169,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(g.Codigo, Assert.Single(bo.ConsultarGerente_CPF(cpf)).Codigo);
             Assert.Equal(g.Codigo, Assert.Single(bo.ConsultarGerente_Usuario(promotora, Login, TipoSituacao.Ativo)).Codigo);
 
-            bo.AlterarGerente(g.Codigo, g.PromotoraGerente.Codigo, "gerente " + chave + " alterado", true, "CERT9", "20040020", "rua nova",
+            bo.AlterarGerente(g.Codigo, g.PromotoraGerente.Codigo, "gerente " + chave + " alterado", false, "CERT9", "20040020", "rua nova",
                 "20", "", "centro", "rio de janeiro", "RJ", "21", "22223333", "21", "977776666", "novo@teste.com", Login);
             g = bo.ConsultarGerente_Codigo(codigo);
             Assert.Equal("GERENTE " + chave.ToUpper() + " ALTERADO", g.NomeGerente);
@@ -181,14 +181,16 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.False(bo.ConsultarGerente_Codigo(codigo).Ativo);
             Assert.Null(bo.ConsultarGerente_Usuario(promotora, Login, TipoSituacao.Ativo));
 
-            int outro = NovoGerente(promotora, "gerente " + chave + " b");
+            int outro = NovoGerente(promotora, "gerente " + chave + " b", atuaNaProposta: false);
             Assert.Equal(2, bo.ConsultarGerente_QtdListaPaginada(Login, 0, "", "", matriz, 0, ""));
             Assert.Equal(new[] { codigo, outro },
                 PaginasDeUm(2, i => bo.ConsultarGerente_ListaPaginada(Login, 0, "", "", matriz, 0, "", i, 1), x => x.Codigo));
             Assert.Equal(1, bo.ConsultarGerente_QtdListaPaginada(Login, 0, "", "janeiro", 0, promotora, "N"));
             Assert.Equal(g.Codigo, Assert.Single(bo.ConsultarGerente_ListaPaginada(Login, 0, "", "janeiro", 0, promotora, "N", 0, 10)).Codigo);
 
-            Assert.Contains(bo.GetDataSetToCSV(Login).Tables[0].AsEnumerable(), r => Convert.ToInt32(r["GECODGER"]) == codigo);
+            // The change and the second include were given "does not act on proposals".
+            Assert.Equal(new[] { "N", "N" }, bo.GetDataSetToCSV(Login).Tables[0].AsEnumerable()
+                .Where(r => Convert.ToInt32(r["GECODGER"]) == codigo || Convert.ToInt32(r["GECODGER"]) == outro).Select(r => r["GEATUAPROP"]));
         }
 
         [Fact]
@@ -217,7 +219,7 @@ namespace TELVOVIO.BPOConsig.Tests
 
             bo.AlterarOperador(o.Codigo, o.GerenteOperador.Codigo, "operador " + chave + " alterado", "CERT9", "20040020", "rua nova",
                 "20", "", "centro", "rio de janeiro", "RJ", "21", "22223333", "21", "977776666",
-                new List<string> { "x@teste.com", "y@teste.com" }, true, "104", Login);
+                new List<string> { "x@teste.com", "y@teste.com" }, false, "104", Login);
             o = bo.ConsultarOperador_Codigo(codigo);
             Assert.Equal("OPERADOR " + chave.ToUpper() + " ALTERADO", o.NomeOperador);
             Assert.Equal("20040020|RUA NOVA|20||CENTRO|RIO DE JANEIRO|RJ", Endereco(o.EnderecoComercial));
@@ -229,7 +231,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.False(bo.ConsultarOperador_Codigo(codigo).Ativo);
             Assert.Null(bo.ConsultarOperador_Usuario(gerente, Login, TipoSituacao.Ativo));
 
-            int outro = NovoOperador(gerente, "operador " + chave + " b");
+            int outro = NovoOperador(gerente, "operador " + chave + " b", atuaNaProposta: false);
             string m = matriz.ToString(), p = promotora.ToString(), g = gerente.ToString();
             Assert.Equal(2, bo.ConsultarOperador_QtdListaPaginada(Login, 0, "", "", "", m, p, g, ""));
             Assert.Equal(new[] { codigo, outro },
@@ -237,7 +239,8 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(1, bo.ConsultarOperador_QtdListaPaginada(Login, 0, cpf, "", "", "", "", "", "N"));
             Assert.Equal(o.Codigo, Assert.Single(bo.ConsultarOperador_ListaPaginada(Login, 0, cpf, "", "", "", "", "", "N", 0, 10)).Codigo);
 
-            Assert.Contains(bo.GetDataSetToCSV(Login).Tables[0].AsEnumerable(), r => Convert.ToInt32(r["OPCODOPE"]) == codigo);
+            Assert.Equal(new[] { "N", "N" }, bo.GetDataSetToCSV(Login).Tables[0].AsEnumerable()
+                .Where(r => Convert.ToInt32(r["OPCODOPE"]) == codigo || Convert.ToInt32(r["OPCODOPE"]) == outro).Select(r => r["OPATUAPROP"]));
         }
 
         [Fact]
