@@ -39,8 +39,8 @@ namespace TELVOVIO.BPOConsig.DAL
         public void IncluirLogAPI(int pNumeroProposta, MetodosAPI pMetodoAPI, string pLoginUsuario, string pXML)
         {
             // The values are passed by position, so their order must match the procedure's
-            // parameter order; the method argument is not sent, and a fixed 0 takes its slot.
-            object[] vValores ={pNumeroProposta,0,pLoginUsuario,DateTime.Now,pXML};
+            // parameter order.
+            object[] vValores ={pNumeroProposta,(int)pMetodoAPI,pLoginUsuario,DateTime.Now,pXML};
 
             AcessoTabelasJD.ExecutarRequisicao(PROC_LOGAPI_INCLUIR, ref vValores);
         }

@@ -24,8 +24,8 @@ namespace TELVOVIO.BPOConsig.Tests
             string endPoint = "/teste/api/" + Chaves.Sufixo;
 
             bo.IncluirLogAPI(proposta, MetodosAPI.Post, "teste", "<xml/>");
-            var log = new BoUtil().ObterRegistros("LOG_API", "SELECT LAXML FROM LOG_API WHERE LANRPROP = " + proposta);
-            Assert.Equal("<xml/>", Linha(log)["LAXML"]);
+            var log = Linha(new BoUtil().ObterRegistros("LOG_API", "SELECT LAXML, LAMETODO FROM LOG_API WHERE LANRPROP = " + proposta));
+            Assert.Equal(("<xml/>", (int)MetodosAPI.Post), (Convert.ToString(log["LAXML"]), Convert.ToInt32(log["LAMETODO"])));
 
             int id = bo.IncluirLogRequest(proposta, endPoint, "POST", "teste", "{\"pedido\":1}");
             bo.IncluirLogResponse(id, 201, "{\"ok\":true}");
