@@ -1197,6 +1197,12 @@ namespace TELVOVIO.BPOConsig.DML
                 case "PREFBARRAMANSA":
                     lLayout = LayoutConsignacao.Prefeitura_BarraMansa;
                     break;
+                case "GOVSP":
+                    lLayout = LayoutConsignacao.Governo_SaoPaulo;
+                    break;
+                case "PREFCURITIBA":
+                    lLayout = LayoutConsignacao.Prefeitura_Curitiba;
+                    break;
                 case "SIAPE_QI":
                     lLayout = LayoutConsignacao.Siape_QiTech;
                     break;

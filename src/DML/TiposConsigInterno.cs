@@ -258,6 +258,14 @@ namespace TELVOVIO.BPOConsig.DML
                     vRetorno = "PREFBARRAMANSA";
                     break;
 
+                case LayoutConsignacao.Governo_SaoPaulo:
+                    vRetorno = "GOVSP";
+                    break;
+
+                case LayoutConsignacao.Prefeitura_Curitiba:
+                    vRetorno = "PREFCURITIBA";
+                    break;
+
                 //Promotoras
                 case LayoutConsignacao.Siape_QiTech:
                     vRetorno = "SIAPE_QI";

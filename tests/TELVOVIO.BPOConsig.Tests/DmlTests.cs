@@ -17,7 +17,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             // Members whose code collapses by design into another member's (a shared default code).
             var colapsam = new HashSet<object> { ProcessoEsteira.BankSoftPagamentoPix, TipoProduto.NaoDefinido,
-                BPOSituacaoAverbacao.Nao_Averbado, LayoutConsignacao.Governo_SaoPaulo, LayoutConsignacao.Prefeitura_Curitiba };
+                BPOSituacaoAverbacao.Nao_Averbado };
             var conversores = typeof(TiposConsig).GetMethods(BindingFlags.Public | BindingFlags.Static)
                 .Where(m => m.Name.StartsWith("Converter") && m.GetParameters().Length == 1).ToList();
             var falhas = new List<string>();
