@@ -1138,12 +1138,15 @@ namespace TELVOVIO.BPOConsig.DML
         /// <returns>Descrição do situação</returns>
         public static string ConverterDescricaoTipoSituacaoProposta(TipoSituacaoProposta pTipoSituacaoProposta)
         {
-            // Andamento and Cancelado have no branch here. They, and unknown values, show
-            // "Cadastradas".
+            // Unknown values show "Cadastradas".
             string tipoSituacaoProposta = "Cadastradas";
             if (pTipoSituacaoProposta == TipoSituacaoProposta.Cadastro)
             {
                 tipoSituacaoProposta = "Cadastradas";
+            }
+            else if (pTipoSituacaoProposta == TipoSituacaoProposta.Andamento)
+            {
+                tipoSituacaoProposta = "Em Andamento";
             }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Aprovado)
             {
@@ -1156,6 +1159,10 @@ namespace TELVOVIO.BPOConsig.DML
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Reprovado)
             {
                 tipoSituacaoProposta = "Reprovadas";
+            }
+            else if (pTipoSituacaoProposta == TipoSituacaoProposta.Cancelado)
+            {
+                tipoSituacaoProposta = "Canceladas";
             }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Pendente)
             {

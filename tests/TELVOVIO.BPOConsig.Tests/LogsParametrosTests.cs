@@ -162,16 +162,20 @@ namespace TELVOVIO.BPOConsig.Tests
         [Fact]
         public void DashboardContaAsPropostasDoMes()
         {
-            // Two proposals on a day of a month no other test uses: one approved, one without a workflow step.
+            // Four proposals on a day of a month no other test uses: one approved, one cancelled, one without a workflow
+            // step and one under way.
             var data = Chaves.DataUnica();
-            int aprovada = BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (100, @p0)", data);
-            BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (@p0, 1, 'APR')", aprovada);
-            BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (50, @p0)", data);
+            foreach (var (valor, situacao) in new[] { (100, "APR"), (25, "CAN"), (15, "AND") })
+            {
+                int numero = BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (@p0, @p1)", valor, data);
+                BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA_ESTEIRA (PENRPROP, PENRSEQ, PESITPROP) VALUES (@p0, 1, @p1)", numero, situacao);
+            }
+            BancoTeste.Executar("INSERT IGNORE INTO PROPOSTA (PRVLRFIN, PRDTCAD) VALUES (60, @p0)", data);
 
             var painel = new BoDashboard().ObterDashBoard("teste", data);
-            Assert.Equal(new[] { "Aprovadas 1 100", "Cadastradas 1 50", "Total 2 150" },
+            Assert.Equal(new[] { "Em Andamento 1 15", "Aprovadas 1 100", "Cadastradas 1 60", "Canceladas 1 25", "Total 4 200" },
                 painel.PropostasCadastradas.Select(x => $"{x.SituacaoProposta} {x.Quantidade} {x.Valor}"));
-            Assert.Equal(new[] { "Aprovadas 1 50", "Cadastradas 1 50" },
+            Assert.Equal(new[] { "Em Andamento 1 25", "Aprovadas 1 25", "Cadastradas 1 25", "Canceladas 1 25" },
                 painel.PropostasCadastradas2.Select(x => $"{x.SituacaoProposta} {x.Quantidade} {x.Percentual}"));
         }
 
