@@ -441,8 +441,7 @@ CREATE TABLE IF NOT EXISTS ESTEIRA_MODELO (
 
 
 -- Retenção: retention proposal, its operation, client + address, workflow steps, notes, documents.
--- Propostas de retenção (DispatcherRetencao); RTCNPJIFINT keeps the 6th value of the insert (the code sends
--- CNPJCorrespondente there as well as in the 11th, RTCNPJPROM).
+-- Propostas de retenção (DispatcherRetencao).
 CREATE TABLE IF NOT EXISTS PROPOSTA_RETENCAO (
     RTNRPROPRT       INT           NOT NULL AUTO_INCREMENT PRIMARY KEY,
     RTDTCAD          DATETIME      NOT NULL,

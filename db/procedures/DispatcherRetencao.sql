@@ -3,7 +3,6 @@
 -- CPFs are compared by their digits, so "123.456.789-01" and "12345678901" find the same rows.
 DELIMITER //
 
--- The 6th value (the code sends CNPJCorrespondente there) is kept in RTCNPJIFINT; the 11th in RTCNPJPROM.
 -- pNumeroProposta receives the new proposal number.
 DROP PROCEDURE IF EXISTS JD_SP_PROPOSTA_RETENCAO_INCLUIR_V3 //
 CREATE PROCEDURE JD_SP_PROPOSTA_RETENCAO_INCLUIR_V3(IN pDataCadastro DATETIME, IN pIdentificadorBPO VARCHAR(50),

@@ -41,13 +41,11 @@ namespace TELVOVIO.BPOConsig.DAL
             vParameters[2] = pRetencao.NUCTC;
             vParameters[3] = pRetencao.NumeroContrato;
             vParameters[4] = pRetencao.NumeroPropostaOriginal;
-            vParameters[5] = pRetencao.CNPJCorrespondente;
+            vParameters[5] = pRetencao.CNPJIFInteressada;
             vParameters[6] = pRetencao.CodigoIFInteressada;
             vParameters[7] = pRetencao.NomeIFInteressada;
             vParameters[8] = pRetencao.CodigoCorrespondente;
             vParameters[9] = pRetencao.CodigoLoja;
-            // CNPJCorrespondente is sent in two positions (5 and 10); both slots must stay filled
-            // because the procedure expects 21 values in this order.
             vParameters[10] = pRetencao.CNPJCorrespondente;
             vParameters[11] = pRetencao.TaxaJurosNominal;
             vParameters[12] = pRetencao.TaxaJurosEfetiva;

@@ -18,6 +18,7 @@ namespace TELVOVIO.BPOConsig.Tests
         {
             DataDeCadastro = DateTime.Today, IdentificadorBPO = "BPO" + Chaves.Sufixo, NUCTC = "CTC" + Chaves.Sufixo,
             NumeroContrato = contrato, NumeroPropostaOriginal = propostaOriginal, CNPJCorrespondente = "12.345.678/0001-90",
+            CNPJIFInteressada = "60.701.190/0001-04",
             CodigoIFInteressada = "341", NomeIFInteressada = "Banco Interessado", CodigoCorrespondente = promotora,
             CodigoLoja = 77, TaxaJurosNominal = 1.8, TaxaJurosEfetiva = 1.85, TaxaJurosCET = 2.1, QuantidadeDeParcelas = 72,
             ValorParcela = 350.5, ValorOperacao = 15000, DataLimite = DateTime.Today.AddDays(10),
@@ -43,6 +44,9 @@ namespace TELVOVIO.BPOConsig.Tests
 
             var lida = bo.ConsultarPropostaRetencao(numero);
             Assert.Equal(contrato, lida.NumeroContrato);
+            // No mapper reads the interested bank's and the promoter's CNPJ back.
+            var cnpjs = BancoTeste.Ler("SELECT RTCNPJIFINT, RTCNPJPROM FROM PROPOSTA_RETENCAO WHERE RTNRPROPRT = @p0", numero).Rows[0];
+            Assert.Equal(("60.701.190/0001-04", "12.345.678/0001-90"), (Convert.ToString(cnpjs[0]), Convert.ToString(cnpjs[1])));
             Assert.Equal(9876.54, lida.DadosOperacao.SaldoOperacao);
             var cliente = lida.DadosCliente;
             Assert.Equal(CpfFormatado(), cliente.CPF);
