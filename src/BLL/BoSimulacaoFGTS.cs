@@ -323,9 +323,8 @@ namespace TELVOVIO.BPOConsig.BLL
             {
                 foreach (var peakFluxoPagamentoSimulacao in peakDataSimulacao.simulacao_parcelas)
                 {
-                    // The gross total here adds up each installment's released value, whereas the
-                    // J17 conversion adds up the total installment value.
-                    saldoBruto += peakFluxoPagamentoSimulacao.vlr_liberado;
+                    // As in the J17 conversion, the gross total adds up the installment values.
+                    saldoBruto += peakFluxoPagamentoSimulacao.vlr_repasse;
                     saldoPrincipal += peakFluxoPagamentoSimulacao.valor_principal;
 
                     SimulacaoFGTS.Parcelas.Add(

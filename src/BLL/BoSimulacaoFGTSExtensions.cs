@@ -31,14 +31,13 @@ namespace TELVOVIO.BPOConsig.BLL
                 // necessarily those of the chosen option.
                 sim.DataBase=lsqsda.Min(a => Convert.ToDateTime(a.disbursement_date));
                 sim.Vencimento1oData=lsqsda.Min(a => Convert.ToDateTime(a.first_due_date));
-                // Term is the sum of calendar days over the instalments of the first option in the
-                // response's own order, which can differ from the sorted option used elsewhere.
-                sim.Prazo = pResponseSimulacao.data.disbursement_options[0].installments.Sum(a => a.calendar_days);
+                // Term is the number of instalments of the chosen option.
+                sim.Prazo = lsqsda[0].installments.Count;
                 QiTechResponseSimulacaoDataDisbursementOptions dio = lsqsda[0];
-                // Last due date is counted as one month per instalment from the first due date;
-                // with 12 instalments and a first due date of 10 March it gives 10 March of the
+                // Last due date is counted as one month per instalment after the first due date;
+                // with 12 instalments and a first due date of 10 March it gives 10 February of the
                 // next year.
-                sim.VencimentoUltimoData = sim.Vencimento1oData.AddMonths(dio.installments.Count);
+                sim.VencimentoUltimoData = sim.Vencimento1oData.AddMonths(dio.installments.Count - 1);
                 // Rates arrive as fractions and are stored as percentages: 0.0199 becomes 1.99.
                 sim.Taxa.Cet.Ano = dio.annual_cet * 100;
                 sim.Taxa.Cet.Mes = dio.cet * 100;

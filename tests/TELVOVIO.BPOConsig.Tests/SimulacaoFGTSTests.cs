@@ -110,8 +110,8 @@ namespace TELVOVIO.BPOConsig.Tests
             var simulacao = resposta.ToSimulacaoBKS();
 
             Assert.Equal((1000.0, 950.0, 1100.0, 1200.0, 12.5), (simulacao.ValorFinanciado, simulacao.ValorLiquido, simulacao.ValorPrincipal, simulacao.ValorBruto, simulacao.ValorIOC));
-            Assert.Equal((59, 1, 600.0, "REQ-1"), (simulacao.Prazo, simulacao.QuantidadeParcelas, simulacao.ValorParcela, simulacao.CodigoAutorizacao));
-            Assert.Equal((new DateTime(2030, 1, 10), new DateTime(2030, 3, 10)), (simulacao.DataBase, simulacao.VencimentoUltimoData));
+            Assert.Equal((1, 1, 600.0, "REQ-1"), (simulacao.Prazo, simulacao.QuantidadeParcelas, simulacao.ValorParcela, simulacao.CodigoAutorizacao));
+            Assert.Equal((new DateTime(2030, 1, 10), new DateTime(2030, 2, 10)), (simulacao.DataBase, simulacao.VencimentoUltimoData));
             Assert.Equal((2.1, 28.3, 1.79), (Math.Round(simulacao.Taxa.Cet.Mes, 6), Math.Round(simulacao.Taxa.Cet.Ano, 6), simulacao.Taxa.Cl.Mes));
             Assert.Equal(new[] { 30.0, 20.0 }, simulacao.Despesas.Select(d => d.Valor));
 
@@ -123,6 +123,13 @@ namespace TELVOVIO.BPOConsig.Tests
                                      { 'dataParcela': '2031-02-10', 'valorTotalParcela': 1000, 'valorPrincipalMaximo': 850 } ] } }"));
             Assert.Equal((2, 2, 2000.0, 1800.0), (j17.Prazo, j17.QuantidadeParcelas, j17.ValorBruto, j17.ValorPrincipal));
             Assert.Equal(15, Assert.Single(j17.Despesas).Valor);
+
+            // Peak: the gross value adds the instalments' values (vlr_repasse), not what each releases.
+            var peak = new BoSimulacaoFGTS(new Produto(), 0, 0).ToSimulacaoBKS(JsonConvert.DeserializeObject<PeakResponseConsultarFgts>(@"{
+                'data_criacao': '2030-01-10', 'simulacao': { 'vlr_principal': 900, 'vlr_liquido': 850, 'vlr_total_iof': 5,
+                'simulacao_parcelas': [ { 'dt_vencimento': '2030-02-10', 'vlr_repasse': 500, 'valor_principal': 480, 'vlr_liberado': 470 },
+                                        { 'dt_vencimento': '2031-02-10', 'vlr_repasse': 500, 'valor_principal': 420, 'vlr_liberado': 380 } ] } }"));
+            Assert.Equal((2, 1000.0, 900.0), (peak.Prazo, peak.ValorBruto, peak.ValorPrincipal));
         }
     }
 }
