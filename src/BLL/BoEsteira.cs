@@ -242,9 +242,8 @@ namespace TELVOVIO.BPOConsig.BLL
                 // The phase is compared as a two-digit string, so phase 3 must appear as "03" in
                 // the user's phase list.
                 var numeroFase = atividade.NumeroFase.ToString().PadLeft(2, '0');
-                // If AlcadaUsuario is null, the first test is false, and the second then
-                // dereferences null and throws NullReferenceException instead of the warning.
-                if (pUsuario.AlcadaUsuario?.Fases.Length == 0 || !pUsuario.AlcadaUsuario.Fases.Contains(numeroFase))
+                // A user with no authority record (AlcadaUsuario null) acts on no phase.
+                if ((pUsuario.AlcadaUsuario?.Fases.Length ?? 0) == 0 || !pUsuario.AlcadaUsuario.Fases.Contains(numeroFase))
                     throw new MsgWarningException("Usuário não pode atuar nesta fase da Esteira!");
             }
 

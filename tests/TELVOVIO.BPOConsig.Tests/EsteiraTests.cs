@@ -124,6 +124,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Contains("Proposta Finalizada", Aviso(proposta, TipoAcaoEsteira.Reprovar, usuarioFase3, 7));
             Assert.Contains("Motivo de Recusa", Aviso(proposta, TipoAcaoEsteira.Pendenciar, usuarioFase3));
             Assert.Contains("não pode atuar nesta fase", Aviso(proposta, TipoAcaoEsteira.Aprovar, usuarioFase1));
+            Assert.Contains("não pode atuar nesta fase", Aviso(proposta, TipoAcaoEsteira.Aprovar, new Usuario { CodigoUsuario = 1 }));
             Assert.Equal(2, bo.CriticarAcionamentoProposta(proposta, TipoAcaoEsteira.Aprovar, usuarioFase3).NumeroAtividade);
 
             MoverProposta(proposta, 5);
