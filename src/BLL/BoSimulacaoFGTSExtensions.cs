@@ -31,9 +31,9 @@ namespace TELVOVIO.BPOConsig.BLL
                 // necessarily those of the chosen option.
                 sim.DataBase=lsqsda.Min(a => Convert.ToDateTime(a.disbursement_date));
                 sim.Vencimento1oData=lsqsda.Min(a => Convert.ToDateTime(a.first_due_date));
-                // Term is the number of instalments of the chosen option.
-                sim.Prazo = lsqsda[0].installments.Count;
                 QiTechResponseSimulacaoDataDisbursementOptions dio = lsqsda[0];
+                // Term is the number of instalments of the chosen option.
+                sim.Prazo = dio.installments.Count;
                 // Last due date is counted as one month per instalment after the first due date;
                 // with 12 instalments and a first due date of 10 March it gives 10 February of the
                 // next year.
