@@ -364,6 +364,8 @@ namespace TELVOVIO.BPOConsig.DML
             else if (pLayout == LayoutConsignacao.Governo_Pernambuco) { vRetorno = "Gov Pernambuco"; }
             else if (pLayout == LayoutConsignacao.Prefeitura_DuqueCaxias) { vRetorno = "Pref Duque de Caxias"; }
             else if (pLayout == LayoutConsignacao.Prefeitura_BarraMansa) { vRetorno = "Pref Barra Mansa"; }
+            else if (pLayout == LayoutConsignacao.Governo_SaoPaulo) { vRetorno = "Gov SP"; }
+            else if (pLayout == LayoutConsignacao.Prefeitura_Curitiba) { vRetorno = "Pref Curitiba - PR"; }
 
             //Promotoras
             else if (pLayout == LayoutConsignacao.Siape_QiTech) { vRetorno = "Siape - QiTech"; }

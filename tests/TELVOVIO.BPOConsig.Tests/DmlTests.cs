@@ -42,6 +42,8 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Empty(falhas);
             Assert.Equal("PADR", TiposConsig.ConverterLayoutConsignacao(LayoutConsignacao.Padrao));
             Assert.Equal(LayoutConsignacao.Padrao, TiposConsig.ConverterLayoutConsignacao("desconhecido"));
+            Assert.Equal(("Gov SP", "Pref Curitiba - PR"), (ConverterDescricaoLayoutConsignacao(LayoutConsignacao.Governo_SaoPaulo),
+                ConverterDescricaoLayoutConsignacao(LayoutConsignacao.Prefeitura_Curitiba)));
         }
 
         [Fact]
