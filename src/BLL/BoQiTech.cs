@@ -67,9 +67,7 @@ namespace TELVOVIO.BPOConsig.BLL
 
         public void AtualizarConsultaMargemProposta(Int32 pIDConsulta, Int32 pNrProp)
         {
-            // This call builds the dispatcher without nomeAmbiente, unlike the other methods of
-            // this class.
-            new DispatcherQiTech().AtualizarConsultaMargemProposta(pIDConsulta, pNrProp);
+            new DispatcherQiTech(nomeAmbiente).AtualizarConsultaMargemProposta(pIDConsulta, pNrProp);
         }
 
         public QiTechConsultaMargem QiTechConsultarMargem(string pBalanceKey)
