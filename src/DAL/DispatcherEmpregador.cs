@@ -314,8 +314,8 @@ namespace TELVOVIO.BPOConsig.DAL
                 }
             }
 
-            // Unlike the two columns above, a DBNull here makes Convert.ToInt32 throw.
-            if (lDcc.Contains("EMPRAZOMAXIMO"))
+            // As with the two columns above, a DBNull here keeps the Empregador default.
+            if (lDcc.Contains("EMPRAZOMAXIMO") && dr["EMPRAZOMAXIMO"] != DBNull.Value)
             {
                 lEmpregador.PrazoMaximo = Convert.ToInt32(dr["EMPRAZOMAXIMO"]);
             }

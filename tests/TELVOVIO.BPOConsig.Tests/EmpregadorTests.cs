@@ -48,6 +48,9 @@ namespace TELVOVIO.BPOConsig.Tests
                 empr.LayoutConsig, empr.CNPJ, empr.PercentualMargem, empr.ValorMinimoParcela, empr.DiaCorte, empr.DiaVencimento, empr.FaixaDeCarencia));
             Assert.Equal((false, true, "CONV2", 4, 6, 10.0, 48), (empr.PossuiConsultaMargem, empr.PossuiReservaMargem,
                 empr.CodigoConvenioRefin, empr.QuantidadeDeContratos, empr.QtdeParcPagasRefinCompra, empr.PercParcPagasRefin, empr.PrazoMaximo));
+
+            BancoTeste.Executar("UPDATE EMPREGADOR SET EMPRAZOMAXIMO = NULL WHERE EMCODEMPR = @p0", codigo);
+            Assert.Null(bo.ConsultarEmpregador(codigo).PrazoMaximo);
         }
 
         [Fact]
