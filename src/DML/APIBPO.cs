@@ -195,10 +195,10 @@ namespace TELVOVIO.BPOConsig.DML
             {
                 int tAtividadePEN = 0;
 
-                // A null AtividadePEN throws here, before the blank check below, because Contains
-                // is called on it directly. A non-numeric first part throws FormatException, and a
-                // leading ";" gives an empty string that also fails to convert.
-                if (AtividadePEN.Contains(";"))
+                // A null AtividadePEN skips both branches and gives 0. A non-numeric first part
+                // throws FormatException, and a leading ";" gives an empty string that also fails
+                // to convert.
+                if (AtividadePEN != null && AtividadePEN.Contains(";"))
                 {
                     tAtividadePEN = Convert.ToInt32(AtividadePEN.Substring(0, AtividadePEN.IndexOf(";")));
                 }

@@ -63,8 +63,9 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal((0, 0, false), Averbacao(LayoutConsignacao.Exercito_QiTech, TipoProposta.Nova));
             Assert.Equal((0, 0, false), Averbacao(LayoutConsignacao.INSS, TipoProposta.Nova));
 
-            Assert.Equal((12, 7, 0), (new AtividadeEsteira { AtividadePEN = "12;15;20" }.AtividadePenDefault,
-                new AtividadeEsteira { AtividadePEN = "7" }.AtividadePenDefault, new AtividadeEsteira { AtividadePEN = " " }.AtividadePenDefault));
+            Assert.Equal((12, 7, 0, 0), (new AtividadeEsteira { AtividadePEN = "12;15;20" }.AtividadePenDefault,
+                new AtividadeEsteira { AtividadePEN = "7" }.AtividadePenDefault, new AtividadeEsteira { AtividadePEN = " " }.AtividadePenDefault,
+                new AtividadeEsteira().AtividadePenDefault));
 
             try
             {
