@@ -221,10 +221,10 @@ namespace TELVOVIO.BPOConsig.DML {
         [DataMember]
         public string tipo_de_conta { get; set; }
         /// <summary>
-        /// The property name equals its type name, so the JSON key expected is
-        /// "PeakResponseEmitirCcbFgtsPix", not "pix" as in the webhook bank account type.
+        /// The property name equals its type name; the Name on the attribute maps it to the JSON
+        /// key "pix", as in the webhook bank account type.
         /// </summary>
-        [DataMember]
+        [DataMember(Name = "pix")]
         public PeakResponseEmitirCcbFgtsPix PeakResponseEmitirCcbFgtsPix { get; set; }
     }
 
