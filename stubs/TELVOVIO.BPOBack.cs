@@ -1,6 +1,6 @@
 // Stand-in for the maker's TELVOVIO.BPOBack library: only the members that TELVOVIO.BPOConsig calls.
 // Written from the callers in src/ (DispatcherPlanoConsulta, DispatcherTabelaLiberacoes, DispatcherProposta,
-// DispatcherParametrosRotina, DML/PlanoConsultaDetalhes.cs, DML/TabelaLiberacao.cs, DML/Proposta.2.cs,
+// DispatcherParametrosRotina, DML/PlanoConsultaDetalhes.cs, DML/TabelaLiberacao.cs, DML/Proposta.cs,
 // DML/ParametroRotina.cs), not recalled from any published source.
 // No caller names a member of the TiposBack enums, so their members and database codes are chosen here;
 // TiposBack.TipoProposta reuses the codes of the project's own TiposConsig.TipoProposta, because
