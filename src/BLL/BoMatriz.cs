@@ -143,16 +143,15 @@ namespace TELVOVIO.BPOConsig.BLL
             
             oMatriz.Codigo = pCodigoMatriz;
 
-            // Unlike IncluirMatriz, the update does not upper-case name or address, so an edited
-            // record keeps the caller's casing. CNPJ is not set on update.
-            oMatriz.NomeMatriz = pNomeMatriz;
+            // As in IncluirMatriz, name and address text are upper-cased. CNPJ is not set on update.
+            oMatriz.NomeMatriz = pNomeMatriz.ToUpper();
 
             oMatriz.EnderecoComercial.CEP = pCEP;
-            oMatriz.EnderecoComercial.Logradouro = pLogradouro;
+            oMatriz.EnderecoComercial.Logradouro = pLogradouro.ToUpper();
             oMatriz.EnderecoComercial.Numero = pNumeroLogradouro;
-            oMatriz.EnderecoComercial.Complemento = pComplemento;
-            oMatriz.EnderecoComercial.Bairro = pBairro;
-            oMatriz.EnderecoComercial.Cidade = pCidade;
+            oMatriz.EnderecoComercial.Complemento = pComplemento.ToUpper();
+            oMatriz.EnderecoComercial.Bairro = pBairro.ToUpper();
+            oMatriz.EnderecoComercial.Cidade = pCidade.ToUpper();
             oMatriz.EnderecoComercial.UF = pUF;
             oMatriz.TelefoneComercial.DDD = pDDDCom;
             oMatriz.TelefoneComercial.NumeroTelefone = pTelefoneCOM;

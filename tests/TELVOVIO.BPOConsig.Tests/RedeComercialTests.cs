@@ -79,8 +79,8 @@ namespace TELVOVIO.BPOConsig.Tests
             bo.AlterarMatriz(m.Codigo, "Matriz " + chave + " alterada", "20040020", "Rua Nova", "20", "", "Centro", "Rio de Janeiro",
                 "RJ", "21", "22223333", "21", "977776666", "novo@teste.com", false, "237", "4321", "98765", "1", "u2", "s2", "c2", Login);
             m = bo.ConsultarMatriz_Codigo(codigo);
-            Assert.Equal("Matriz " + chave + " alterada", m.NomeMatriz);
-            Assert.Equal("20040020|Rua Nova|20||Centro|Rio de Janeiro|RJ", Endereco(m.EnderecoComercial));
+            Assert.Equal("MATRIZ " + chave.ToUpper() + " ALTERADA", m.NomeMatriz);
+            Assert.Equal("20040020|RUA NOVA|20||CENTRO|RIO DE JANEIRO|RJ", Endereco(m.EnderecoComercial));
             Assert.Equal("21|22223333|21|977776666", Fones(m.TelefoneComercial, m.TelefoneCelular));
             Assert.Equal((cnpj, false, "c2"), (m.CNPJ, m.SeparaProdutosPorLoja, m.J17IDCompany));
 
