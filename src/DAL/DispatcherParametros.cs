@@ -352,7 +352,8 @@ namespace TELVOVIO.BPOConsig.DAL
         {
             var vParams = new object[] { };
             AcessoTabelasJD.ExecutarRequisicao(PROC_PARAMETROS_LOG_EXCLUIR, ref vParams);
-            // A null list throws here, after the delete has already run.
+            // As in AtualizarParametrosGerais, a null list clears every level and returns.
+            if (pParametrosLog == null) return;
             foreach (var vItem in pParametrosLog)
             {
                 // The procedure takes the level (Item2) before the API name (Item1), which is the

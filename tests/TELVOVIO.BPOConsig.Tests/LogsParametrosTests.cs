@@ -128,6 +128,8 @@ namespace TELVOVIO.BPOConsig.Tests
             var niveis = new List<Tuple<string, int>> { Tuple.Create("api" + Chaves.Sufixo, 2), Tuple.Create("webhook" + Chaves.Sufixo, 4) };
             bo.AtualizarParametrosLog(niveis);
             Assert.Equal(niveis, bo.ConsultarParametrosLog());
+            bo.AtualizarParametrosLog(null);
+            Assert.Empty(bo.ConsultarParametrosLog());
         }
 
         [Fact]
