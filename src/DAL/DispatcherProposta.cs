@@ -1022,9 +1022,8 @@ namespace TELVOVIO.BPOConsig.DAL
             return proposta;
         }
         /// <summary>
-        /// Returns null when nothing matches, otherwise every proposal sharing the identifier. The
-        /// type lists here are shorter than in ConsultarProposta: ClubeBeneficios gets no transfer
-        /// data and RefinPortabilidade gets no refinanced contracts.
+        /// Returns null when nothing matches, otherwise every proposal sharing the identifier, each
+        /// loading its transfer data and refinanced contracts as ConsultarProposta does.
         /// </summary>
         public Propostas ConsultarPropostaIDFormalizacao(String pIDFormalizacao)
         {
@@ -1043,7 +1042,8 @@ namespace TELVOVIO.BPOConsig.DAL
                     if (prop.TipoProposta == TiposConsig.TipoProposta.Transfer ||
                     prop.TipoProposta == TiposConsig.TipoProposta.RefinTransfer ||
                     prop.TipoProposta == TiposConsig.TipoProposta.Portabilidade ||
-                    prop.TipoProposta == TiposConsig.TipoProposta.CreditoPessoal)
+                    prop.TipoProposta == TiposConsig.TipoProposta.CreditoPessoal ||
+                    prop.TipoProposta == TiposConsig.TipoProposta.ClubeBeneficios)
                     {
                         prop.DadosTransfer = ConsultarPropostaTransfer(prop.NumeroProposta);
                     }
@@ -1051,6 +1051,7 @@ namespace TELVOVIO.BPOConsig.DAL
                     prop.TipoProposta == TiposConsig.TipoProposta.RefinTransfer ||
                     prop.TipoProposta == TiposConsig.TipoProposta.RefinTransferPos ||
                     prop.TipoProposta == TiposConsig.TipoProposta.Retencao ||
+                    prop.TipoProposta == TiposConsig.TipoProposta.RefinPortabilidade ||
                     prop.TipoProposta == TiposConsig.TipoProposta.RefinPortabilidadePos ||
                     prop.TipoProposta == TiposConsig.TipoProposta.TransferEspecialPos)
                     {

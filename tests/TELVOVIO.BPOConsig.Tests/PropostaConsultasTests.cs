@@ -201,6 +201,13 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(TipoConta.CPIndividual, beneficiario.TipoConta);
             Assert.Equal(numero, bo.ConsultarBeneficiarioProposta(proposta.IDExterno).NumeroProposta);
             Assert.Equal("Beltrano", bo.ConsultarProposta(numero).Beneficiario.NomeBeneficiario);
+
+            int portabilidade = PropostaConsultasApoio.NovaProposta(Chaves.Numero(), TipoProposta.RefinPortabilidade);
+            bo.IncluirPropostaDadosRefin(portabilidade, "10", "123", "M1", "K3", 900, 90, 12, 6, 0, 6, "E3", "001", null);
+            string formalizacao = "F" + Chaves.Sufixo + Chaves.Numero();
+            bo.AtualizarPropostaKapMug(portabilidade, formalizacao, 1);
+            Assert.Equal("K3", Assert.Single(bo.ConsultarProposta(portabilidade).DadosRefin).NumeroContrato);
+            Assert.Equal("K3", Assert.Single(Assert.Single(bo.ConsultarPropostaIDFormalizacao(formalizacao)).DadosRefin).NumeroContrato);
         }
     }
 
