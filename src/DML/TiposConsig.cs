@@ -1174,8 +1174,7 @@ namespace TELVOVIO.BPOConsig.DML
             }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Liberado)
             {
-                // Unlike the other plural labels, this one is singular.
-                tipoSituacaoProposta = "Liberado";
+                tipoSituacaoProposta = "Liberadas";
             }
             else if (pTipoSituacaoProposta == TipoSituacaoProposta.Total)
             {

@@ -44,6 +44,7 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(LayoutConsignacao.Padrao, TiposConsig.ConverterLayoutConsignacao("desconhecido"));
             Assert.Equal(("Gov SP", "Pref Curitiba - PR"), (ConverterDescricaoLayoutConsignacao(LayoutConsignacao.Governo_SaoPaulo),
                 ConverterDescricaoLayoutConsignacao(LayoutConsignacao.Prefeitura_Curitiba)));
+            Assert.Equal("Liberadas", ConverterDescricaoTipoSituacaoProposta(TipoSituacaoProposta.Liberado));
         }
 
         [Fact]
