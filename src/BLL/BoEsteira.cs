@@ -179,10 +179,11 @@ namespace TELVOVIO.BPOConsig.BLL
             diagrama.AppendLine("start");
 
             var atividade = atividades.Find(a => a.NumeroAtividade == pAtividadeInicial);
+            var visitadas = new HashSet<int>();
 
             // The walk stops when the next activity number is not in the list, because Find then
-            // returns null.
-            while (atividade != null)
+            // returns null, or when the path comes back to an activity already drawn.
+            while (atividade != null && visitadas.Add(atividade.NumeroAtividade))
             {
                 diagrama.AppendLine($":{atividade.NumeroAtividade} - {atividade.DescricaoAtividade};");
 
@@ -197,8 +198,8 @@ namespace TELVOVIO.BPOConsig.BLL
                 // or negative.
                 var proximaAtividade = atividade.AtividadeAPR > 0 ? atividade.AtividadeAPR : atividade.AtividadeAPRF;
 
-                // This stops a direct self-loop only. A longer cycle, such as 1 to 2 and back to
-                // 1, would loop forever.
+                // This stops a direct self-loop. A longer cycle, such as 1 to 2 and back to 1,
+                // stops at the while.
                 if (proximaAtividade == atividade.NumeroAtividade)
                     break;
 

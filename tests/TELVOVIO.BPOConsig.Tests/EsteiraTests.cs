@@ -104,6 +104,11 @@ namespace TELVOVIO.BPOConsig.Tests
             Assert.Equal(new[] { ":1 - Cadastro;", ":2 - Análise;", ":3 - Aprovada;" }, linhas.Where(l => l.StartsWith(":")));
             Assert.Equal("-> " + ConverterDescricaoProcessoEsteira(ProcessoEsteira.BankSoftPropostaCadastro) + ";", linhas[4]);
             Assert.Equal("@enduml", linhas.Last());
+
+            // Approval that returns to 1 through two steps: each activity is drawn once and the walk ends.
+            atividades[1].AtividadeAPR = 1;
+            linhas = BoEsteira.GerarDiagramaEsteira(atividades).Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(new[] { ":1 - Cadastro;", ":2 - Análise;" }, linhas.Where(l => l.StartsWith(":")));
         }
 
         [Fact]
