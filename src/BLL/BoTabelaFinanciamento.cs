@@ -12,6 +12,10 @@ namespace TELVOVIO.BPOConsig.BLL
     /// </summary>
     public class BoTabelaFinanciamento
 	{
+        // Set only while IncluirListaTabelaFinanciamento runs, so its deletion and inserts share
+        // one transaction.
+        private DispatcherTabelaFinanciamento dspTransacao;
+
         #region CONSULTAR
 
         public TabelasFinanciamento ConsultarTabelasFinanciamento(int pCategoria, string pCodigoPromotora, int pCodigoEmpregador)
@@ -82,7 +86,7 @@ namespace TELVOVIO.BPOConsig.BLL
         /// </summary>
         public void ExcluirTabelaFinanciamento(int pCategoria, string pCodigoPromotora, int pCodigoEmpregador, string pLoginUsuario)
         {
-            DispatcherTabelaFinanciamento dspDB = new DispatcherTabelaFinanciamento();
+            DispatcherTabelaFinanciamento dspDB = dspTransacao ?? new DispatcherTabelaFinanciamento();
             dspDB.ExcluirTabelaFinanciamento(pCategoria, Convert.ToInt32(pCodigoPromotora), pCodigoEmpregador, pLoginUsuario);
         }
 
@@ -94,16 +98,33 @@ namespace TELVOVIO.BPOConsig.BLL
 
         /// <summary>
         /// Deletes all tables for the category, promoter and employer, then adds each item. This
-        /// runs with no transaction, so a failure partway leaves the deletion done and only some
-        /// tables added.
+        /// runs in one transaction, so a failure partway undoes the deletion and the tables
+        /// already added.
         /// </summary>
         public void IncluirListaTabelaFinanciamento(int pCategoria, string pCodigoPromotora, int pCodigoEmpregador, string pLoginUsuario, TabelasFinanciamento pListaTabelaFinanciamento)
         {
-            this.ExcluirTabelaFinanciamento(pCategoria, pCodigoPromotora, pCodigoEmpregador, pLoginUsuario);
-
-            foreach (TabelaFinanciamento tf in pListaTabelaFinanciamento)
+            DispatcherTransacionalJD dspTrans = new DispatcherTransacionalJD();
+            dspTransacao = new DispatcherTabelaFinanciamento();
+            dspTrans.AddDispatcher(dspTransacao);
+            dspTrans.BeginTrans();
+            try
             {
-                this.IncluirTabelaFinanciamento(pCategoria, pCodigoPromotora, pCodigoEmpregador, pLoginUsuario, tf);                
+                this.ExcluirTabelaFinanciamento(pCategoria, pCodigoPromotora, pCodigoEmpregador, pLoginUsuario);
+
+                foreach (TabelaFinanciamento tf in pListaTabelaFinanciamento)
+                {
+                    this.IncluirTabelaFinanciamento(pCategoria, pCodigoPromotora, pCodigoEmpregador, pLoginUsuario, tf);                
+                }
+                dspTrans.Commit();
+            }
+            catch
+            {
+                dspTrans.Rollback();
+                throw;
+            }
+            finally
+            {
+                dspTransacao = null;
             }
         }
 
@@ -112,7 +133,7 @@ namespace TELVOVIO.BPOConsig.BLL
         /// </summary>
         public void IncluirTabelaFinanciamento(int pCategoria, string pCodigoPromotora, int pCodigoEmpregador, string pLoginUsuario, TabelaFinanciamento pTabelaFinanciamento)
         {
-            DispatcherTabelaFinanciamento dspDB = new DispatcherTabelaFinanciamento();
+            DispatcherTabelaFinanciamento dspDB = dspTransacao ?? new DispatcherTabelaFinanciamento();
             dspDB.IncluirTabelaFinanciamento(pTabelaFinanciamento.CodigoProduto, pTabelaFinanciamento.CodigoProdutoExterno, pCategoria, Convert.ToInt32(pCodigoPromotora),
                                              pCodigoEmpregador, pTabelaFinanciamento.CodigoTabela,
                                              pTabelaFinanciamento.NomeTabela, pTabelaFinanciamento.Prazo, pTabelaFinanciamento.Coeficiente,

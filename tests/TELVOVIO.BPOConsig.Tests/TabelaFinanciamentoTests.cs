@@ -67,6 +67,11 @@ namespace TELVOVIO.BPOConsig.Tests
             bo.IncluirListaTabelaFinanciamento(Categoria, promotora, empregador, "teste", new TabelasFinanciamento { Tabela(codigo, 36, 1.7) });
             Assert.Equal(36, Assert.Single(bo.ConsultarTabelasFinanciamento(Categoria, promotora, empregador)).Prazo);
 
+            // A table with no code fails at its insert: the deletion and the insert before it are undone.
+            Assert.ThrowsAny<Exception>(() => bo.IncluirListaTabelaFinanciamento(Categoria, promotora, empregador, "teste",
+                new TabelasFinanciamento { Tabela(codigo, 60, 1.6), Tabela(null, 72, 1.5) }));
+            Assert.Equal(36, Assert.Single(bo.ConsultarTabelasFinanciamento(Categoria, promotora, empregador)).Prazo);
+
             bo.ExcluirTabelaFinanciamento(Categoria, promotora, empregador, "teste");
             Assert.Empty(bo.ConsultarTabelasFinanciamento(Categoria, promotora, empregador));
         }
